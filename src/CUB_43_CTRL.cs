@@ -510,6 +510,134 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         return result;
     }
 
+    /// <summary>
+    /// Zeroes word_len words from addr in one block write.
+    /// </summary>
+    private unsafe int clr_area(uint addr, ushort word_len)
+    {
+        ushort* zero = stackalloc ushort[word_len];
+        int num = Module1.CubWriteData(dev_hndl, addr, word_len, (void*)zero);
+        GC.KeepAlive(this);
+        return num;
+    }
+
+    public override int GM_clr()
+    {
+        return this.clr_area(0U, 256);
+    }
+
+    public override int mail_send_clr()
+    {
+        return this.clr_area(512U, 128);
+    }
+
+    public override int mail_rcv0_clr()
+    {
+        return this.clr_area(1024U, 128);
+    }
+
+    public override int mail_rcv1_clr()
+    {
+        return this.clr_area(1280U, 128);
+    }
+
+    public unsafe override int set_bsc_ctl(byte SA, byte OWN, byte BPS)
+    {
+        // SA in bits 0-5, OWN in bits 8-13, BPS in bits 14-15.
+        ushort num = (ushort)((SA & 0x3F) | (OWN & 0x3F) << 8 | (BPS & 3) << 14);
+        int result = Module1.CubWriteWord(dev_hndl, 854U, num);
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    public unsafe override int rd_sts(ushort* status, ushort* mail_status)
+    {
+        int num = Module1.CubReadWord(dev_hndl, 868U, status);
+        if (num != 0)
+        {
+            num = Module1.CubReadWord(dev_hndl, 838U, mail_status);
+        }
+        GC.KeepAlive(this);
+        return num;
+    }
+
+    public unsafe override int rd_qcr(byte* SA, byte* TYPE)
+    {
+        ushort num = 0;
+        int result = Module1.CubReadWord(dev_hndl, 848U, &num);
+        *SA = (byte)(num & 0x3F);
+        *TYPE = (byte)(num >> 8);
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    /// <summary>
+    /// Receive control word of buffer 0 (840) or 1 (842): SIZE bits 0-5, RDY bit 6, RCV bit 7,
+    /// SRC bits 8-13.
+    /// </summary>
+    private unsafe int rd_mail_rx(uint addr, byte* RDY, byte* SIZE, byte* RCV, byte* SRC)
+    {
+        ushort num = 0;
+        int result = Module1.CubReadWord(dev_hndl, addr, &num);
+        if (RDY != null)
+        {
+            *RDY = (byte)(num >> 6 & 1);
+        }
+        if (SIZE != null)
+        {
+            *SIZE = (byte)(num & 0x3F);
+            *RCV = (byte)(num >> 7 & 1);
+            *SRC = (byte)(num >> 8 & 0x3F);
+        }
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    public unsafe override int rd_mail_rdy_b0(byte* RDY)
+    {
+        return this.rd_mail_rx(840U, RDY, null, null, null);
+    }
+
+    public unsafe override int rd_mail_rdy_b1(byte* RDY)
+    {
+        return this.rd_mail_rx(842U, RDY, null, null, null);
+    }
+
+    public unsafe override int rd_mail_rx_b0(byte* SIZE, byte* RCV, byte* SRC)
+    {
+        return this.rd_mail_rx(840U, null, SIZE, RCV, SRC);
+    }
+
+    public unsafe override int rd_mail_rx_b1(byte* SIZE, byte* RCV, byte* SRC)
+    {
+        return this.rd_mail_rx(842U, null, SIZE, RCV, SRC);
+    }
+
+    public unsafe override byte rd_mail_sts()
+    {
+        // The high byte of the mail send control word.
+        ushort num = 0;
+        Module1.CubReadWord(dev_hndl, 838U, &num);
+        GC.KeepAlive(this);
+        return (byte)(num >> 8);
+    }
+
+    public unsafe override ushort rd_mail_error_code()
+    {
+        ushort num = 0;
+        Module1.CubReadWord(dev_hndl, 836U, &num);
+        GC.KeepAlive(this);
+        return num;
+    }
+
+    public unsafe override int wr_slv_io(byte DOSA, ulong MEMBUFF)
+    {
+        // The four words of GM block DOSA, lowest word first, as rd_glb_mem reads them.
+        int num = Module1.CubWriteData(dev_hndl, (uint)DOSA * 8U, 4, (void*)&MEMBUFF);
+        GC.KeepAlive(this);
+        return num;
+    }
+
     private void dtor_CUB_43_CTRL()
     {
     }

@@ -40,10 +40,10 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     {
         // The driver reports failure as a handle of -1, not null. The process then exits, so
         // hndl_is_null never sees that value.
-        dev_hndl = Globals.PCI1_CubOpenHandle(unchecked((int)nfs_cunet_seq_id));
+        dev_hndl = Module1.PCI1_CubOpenHandle(unchecked((int)nfs_cunet_seq_id));
         if ((IntPtr)dev_hndl == new IntPtr(-1))
         {
-            if (Globals.is_japanese(gui_lang) != 0)
+            if (Module1.is_japanese(gui_lang) != 0)
             {
                 MessageBox.Show("CU Board を接続できません。");
             }
@@ -51,7 +51,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
             {
                 MessageBox.Show("Cannot to connect CU Board");
             }
-            Globals.exit(1);
+            Module1.exit(1);
         }
         GC.KeepAlive(this);
     }
@@ -68,7 +68,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     /// </summary>
     public override unsafe int init_reg()
     {
-        int num = Globals.PCI1_CubResetBoard(dev_hndl);
+        int num = Module1.PCI1_CubResetBoard(dev_hndl);
         System.Threading.Thread.Sleep(100);
         num = set_int0sr(65535u);
         num = set_int1sr(65535u);
@@ -94,21 +94,21 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         }
         // Fifteen consecutive words, 882 to 910, are zeroed whatever the earlier results were.
         // Only the last write's status is returned.
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 882, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 884, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 886, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 888, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 890, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 892, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 894, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 896, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 898, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 900, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 902, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 904, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 906, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 908, 0);
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 910, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 882, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 884, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 886, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 888, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 890, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 892, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 894, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 896, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 898, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 900, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 902, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 904, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 906, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 908, 0);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 910, 0);
         GC.KeepAlive(this);
         return num;
     }
@@ -118,7 +118,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     /// </summary>
     public override unsafe int set_final_statn(uint NFS)
     {
-        int result = Globals.PCI1_CubWriteWord(dev_hndl, 850, (ushort)NFS);
+        int result = Module1.PCI1_CubWriteWord(dev_hndl, 850, (ushort)NFS);
         GC.KeepAlive(this);
         return result;
     }
@@ -129,10 +129,10 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     /// </summary>
     public override unsafe int strt_net()
     {
-        int num = Globals.PCI1_CubWriteWord(dev_hndl, 870, 256);
+        int num = Module1.PCI1_CubWriteWord(dev_hndl, 870, 256);
         if (num != 0)
         {
-            num = Globals.PCI1_CubStartAutoTrans(dev_hndl, 400);
+            num = Module1.PCI1_CubStartAutoTrans(dev_hndl, 400);
         }
         GC.KeepAlive(this);
         return num;
@@ -143,10 +143,10 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     /// </summary>
     public override unsafe int stp_net()
     {
-        int num = Globals.PCI1_CubWriteWord(dev_hndl, 870, 0);
+        int num = Module1.PCI1_CubWriteWord(dev_hndl, 870, 0);
         if (num != 0)
         {
-            num = Globals.PCI1_CubStopAutoTrans(dev_hndl);
+            num = Module1.PCI1_CubStopAutoTrans(dev_hndl);
         }
         GC.KeepAlive(this);
         return num;
@@ -157,10 +157,10 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     /// </summary>
     public override unsafe int strt_gmm()
     {
-        int num = Globals.PCI1_CubWriteWord(dev_hndl, 870, 32768);
+        int num = Module1.PCI1_CubWriteWord(dev_hndl, 870, 32768);
         if (num != 0)
         {
-            num = Globals.PCI1_CubStartAutoTrans(dev_hndl, 400);
+            num = Module1.PCI1_CubStartAutoTrans(dev_hndl, 400);
         }
         GC.KeepAlive(this);
         return num;
@@ -168,7 +168,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
 
     public override unsafe int clr_hndl()
     {
-        int result = Globals.PCI1_CubCloseHandle(dev_hndl);
+        int result = Module1.PCI1_CubCloseHandle(dev_hndl);
         dev_hndl = (void*)0;
         GC.KeepAlive(this);
         return result;
@@ -183,21 +183,21 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort num = 0;
         num = unchecked((ushort)(num + (ushort)((uint)SA & uint.MaxValue)));
         num = unchecked((ushort)(num + 64));
-        int result = Globals.PCI1_CubWriteWord(dev_hndl, 848, num);
+        int result = Module1.PCI1_CubWriteWord(dev_hndl, 848, num);
         GC.KeepAlive(this);
         return result;
     }
 
     public override unsafe int set_mail_rx_b0(ushort set_data)
     {
-        int result = Globals.PCI1_CubWriteWord(dev_hndl, 840, set_data);
+        int result = Module1.PCI1_CubWriteWord(dev_hndl, 840, set_data);
         GC.KeepAlive(this);
         return result;
     }
 
     public override unsafe int set_mail_rx_b1(ushort set_data)
     {
-        int result = Globals.PCI1_CubWriteWord(dev_hndl, 842, set_data);
+        int result = Module1.PCI1_CubWriteWord(dev_hndl, 842, set_data);
         GC.KeepAlive(this);
         return result;
     }
@@ -212,7 +212,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)MAILBUFF;
         for (int i = 0; i < 128; i++)
         {
-            num = Globals.PCI1_CubReadWord(dev_hndl, checked((uint)unchecked(i * 2 + 1024)), ptr);
+            num = Module1.PCI1_CubReadWord(dev_hndl, checked((uint)unchecked(i * 2 + 1024)), ptr);
             ptr++;
         }
         GC.KeepAlive(this);
@@ -229,7 +229,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)MAILBUFF;
         for (int i = 0; i < 128; i++)
         {
-            num = Globals.PCI1_CubReadWord(dev_hndl, checked((uint)unchecked(i * 2 + 1280)), ptr);
+            num = Module1.PCI1_CubReadWord(dev_hndl, checked((uint)unchecked(i * 2 + 1280)), ptr);
             ptr++;
         }
         GC.KeepAlive(this);
@@ -247,7 +247,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)MAILBUFF;
         for (int i = 0; i < WordLen; i++)
         {
-            num = Globals.PCI1_CubWriteWord(dev_hndl, checked((uint)unchecked(i * 2 + 1024)),
+            num = Module1.PCI1_CubWriteWord(dev_hndl, checked((uint)unchecked(i * 2 + 1024)),
                 *(ushort*)(ptr + i * 2 / (nint)sizeof(ushort)));
         }
         GC.KeepAlive(this);
@@ -264,7 +264,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)MAILBUFF;
         for (int i = 0; i < WordLen; i++)
         {
-            num = Globals.PCI1_CubWriteWord(dev_hndl, checked((uint)unchecked(i * 2 + 1280)),
+            num = Module1.PCI1_CubWriteWord(dev_hndl, checked((uint)unchecked(i * 2 + 1280)),
                 *(ushort*)(ptr + i * 2 / (nint)sizeof(ushort)));
         }
         GC.KeepAlive(this);
@@ -285,7 +285,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         {
             for (int i = 0; i < num; i++)
             {
-                num2 = Globals.PCI1_CubWriteWord(dev_hndl, checked((uint)unchecked(i * 2 + 512)),
+                num2 = Module1.PCI1_CubWriteWord(dev_hndl, checked((uint)unchecked(i * 2 + 512)),
                     *(ushort*)(ptr + i * 2 / (nint)sizeof(ushort)));
             }
         }
@@ -293,7 +293,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         if (num2 != 0)
         {
             // 32768 is written to 838 before the send command word.
-            num2 = Globals.PCI1_CubWriteWord(dev_hndl, 838, 32768);
+            num2 = Module1.PCI1_CubWriteWord(dev_hndl, 838, 32768);
         }
 
         if (num2 != 0)
@@ -304,7 +304,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
             num = unchecked((ushort)(num + (ushort)((uint)DST * 256u)));
             num = unchecked((ushort)(num + MAILSIZE));
             num = unchecked((ushort)(num + 16384));
-            num2 = Globals.PCI1_CubWriteWord(dev_hndl, 838, num);
+            num2 = Module1.PCI1_CubWriteWord(dev_hndl, 838, num);
         }
 
         GC.KeepAlive(this);
@@ -317,10 +317,10 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int rst_mail_error_code()
     {
         int num = 0;
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 836, 63);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 836, 63);
         if (num != 0)
         {
-            num = Globals.PCI1_CubWriteWord(dev_hndl, 838, 32768);
+            num = Module1.PCI1_CubWriteWord(dev_hndl, 838, 32768);
         }
 
         GC.KeepAlive(this);
@@ -338,7 +338,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)result;
         for (int i = 0; i < 4; i++)
         {
-            num = Globals.PCI1_CubReadWord(dev_hndl, checked((uint)num2), ptr);
+            num = Module1.PCI1_CubReadWord(dev_hndl, checked((uint)num2), ptr);
             ptr++;
             num2 += 2;
         }
@@ -361,13 +361,13 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int rd_mfr(ulong* MFR)
     {
         ushort* ptr = (ushort*)MFR;
-        int num = Globals.PCI1_CubReadWord(dev_hndl, 784, ptr);
+        int num = Module1.PCI1_CubReadWord(dev_hndl, 784, ptr);
         ptr++;
-        num = Globals.PCI1_CubReadWord(dev_hndl, 786, ptr);
+        num = Module1.PCI1_CubReadWord(dev_hndl, 786, ptr);
         ptr++;
-        num = Globals.PCI1_CubReadWord(dev_hndl, 788, ptr);
+        num = Module1.PCI1_CubReadWord(dev_hndl, 788, ptr);
         ptr++;
-        num = Globals.PCI1_CubReadWord(dev_hndl, 790, ptr);
+        num = Module1.PCI1_CubReadWord(dev_hndl, 790, ptr);
         GC.KeepAlive(this);
         return num;
     }
@@ -378,13 +378,13 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int rd_rfr(ulong* RFR)
     {
         ushort* ptr = (ushort*)RFR;
-        int num = Globals.PCI1_CubReadWord(dev_hndl, 768, ptr);
+        int num = Module1.PCI1_CubReadWord(dev_hndl, 768, ptr);
         ptr++;
-        num = Globals.PCI1_CubReadWord(dev_hndl, 770, ptr);
+        num = Module1.PCI1_CubReadWord(dev_hndl, 770, ptr);
         ptr++;
-        num = Globals.PCI1_CubReadWord(dev_hndl, 772, ptr);
+        num = Module1.PCI1_CubReadWord(dev_hndl, 772, ptr);
         ptr++;
-        num = Globals.PCI1_CubReadWord(dev_hndl, 774, ptr);
+        num = Module1.PCI1_CubReadWord(dev_hndl, 774, ptr);
         GC.KeepAlive(this);
         return num;
     }
@@ -399,7 +399,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)result;
         for (int i = 0; i < 4; i++)
         {
-            num = Globals.PCI1_CubReadWord(dev_hndl, checked((uint)num2), ptr);
+            num = Module1.PCI1_CubReadWord(dev_hndl, checked((uint)num2), ptr);
             ptr++;
             num2 += 2;
         }
@@ -411,7 +411,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int wr_bsc_ctl(ushort result)
     {
         int num = 0;
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 854, result);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 854, result);
         GC.KeepAlive(this);
         return num;
     }
@@ -419,7 +419,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int rd_bsc_ctl(ushort* result)
     {
         int num = 0;
-        num = Globals.PCI1_CubReadWord(dev_hndl, 854, result);
+        num = Module1.PCI1_CubReadWord(dev_hndl, 854, result);
         GC.KeepAlive(this);
         return num;
     }
@@ -427,7 +427,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int rd_sys_ctl(ushort* result)
     {
         int num = 0;
-        num = Globals.PCI1_CubReadWord(dev_hndl, 870, result);
+        num = Module1.PCI1_CubReadWord(dev_hndl, 870, result);
         GC.KeepAlive(this);
         return num;
     }
@@ -435,7 +435,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int rd_sys_sts(ushort* result)
     {
         int num = 0;
-        num = Globals.PCI1_CubReadWord(dev_hndl, 868, result);
+        num = Module1.PCI1_CubReadWord(dev_hndl, 868, result);
         GC.KeepAlive(this);
         return num;
     }
@@ -446,7 +446,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int rst_sys_sts()
     {
         int num = 0;
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 868, 3840);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 868, 3840);
         GC.KeepAlive(this);
         return num;
     }
@@ -454,7 +454,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int rd_fnl_stn(ushort* result)
     {
         int num = 0;
-        num = Globals.PCI1_CubReadWord(dev_hndl, 852, result);
+        num = Module1.PCI1_CubReadWord(dev_hndl, 852, result);
         GC.KeepAlive(this);
         return num;
     }
@@ -475,20 +475,20 @@ public class PCI1_43_CTRL : MKY_43_CTRL
 
     public override unsafe int board_chk(byte* board_count, byte* board_id_list)
     {
-        int result = Globals.PCI1_CubSearchBoard(board_count, board_id_list);
+        int result = Module1.PCI1_CubSearchBoard(board_count, board_id_list);
         GC.KeepAlive(this);
         return result;
     }
 
     public override void chk_envi()
     {
-        dll_version = unchecked((int)Globals.PCI1_CubGetVersion());
+        dll_version = unchecked((int)Module1.PCI1_CubGetVersion());
         GC.KeepAlive(this);
     }
 
     public override uint get_lst_err()
     {
-        uint result = Globals.PCI1_CubGetLastError();
+        uint result = Module1.PCI1_CubGetLastError();
         GC.KeepAlive(this);
         return result;
     }
@@ -496,7 +496,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int rd_word(uint addr, ushort* result)
     {
         int num = 0;
-        num = Globals.PCI1_CubReadWord(dev_hndl, addr, result);
+        num = Module1.PCI1_CubReadWord(dev_hndl, addr, result);
         GC.KeepAlive(this);
         return num;
     }
@@ -508,7 +508,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int set_int0cr(uint set_val)
     {
         int num = 0;
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 856, (ushort)set_val);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 856, (ushort)set_val);
         GC.KeepAlive(this);
         return num;
     }
@@ -516,7 +516,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int set_it0cr(uint set_val)
     {
         int num = 0;
-        num = Globals.PCI1_CubWriteWord(dev_hndl, 860, (ushort)set_val);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 860, (ushort)set_val);
         GC.KeepAlive(this);
         return num;
     }
@@ -524,7 +524,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int clear_count_int0sr()
     {
         int num = 0;
-        num = Globals.PCI1_CubClearInterrupt0Count(dev_hndl);
+        num = Module1.PCI1_CubClearInterrupt0Count(dev_hndl);
         GC.KeepAlive(this);
         return num;
     }
@@ -532,7 +532,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int clear_count_int1sr()
     {
         int num = 0;
-        num = Globals.PCI1_CubClearInterrupt1Count(dev_hndl);
+        num = Module1.PCI1_CubClearInterrupt1Count(dev_hndl);
         GC.KeepAlive(this);
         return num;
     }
@@ -540,7 +540,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int get_count_int0sr(byte* result)
     {
         int num = 0;
-        num = Globals.PCI1_CubGetInterrupt0Count(dev_hndl, result);
+        num = Module1.PCI1_CubGetInterrupt0Count(dev_hndl, result);
         GC.KeepAlive(this);
         return num;
     }
@@ -548,7 +548,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int get_count_int1sr(byte* result)
     {
         int num = 0;
-        num = Globals.PCI1_CubGetInterrupt1Count(dev_hndl, result);
+        num = Module1.PCI1_CubGetInterrupt1Count(dev_hndl, result);
         GC.KeepAlive(this);
         return num;
     }
@@ -556,7 +556,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int set_int0sr(uint set_val)
     {
         int num = 0;
-        num = Globals.PCI1_CubClearInterrupt0StatusInfo(dev_hndl, (ushort)set_val);
+        num = Module1.PCI1_CubClearInterrupt0StatusInfo(dev_hndl, (ushort)set_val);
         GC.KeepAlive(this);
         return num;
     }
@@ -564,7 +564,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int get_int0sr(ushort* result)
     {
         int num = 0;
-        num = Globals.PCI1_CubGetInterrupt0StatusInfo(dev_hndl, result);
+        num = Module1.PCI1_CubGetInterrupt0StatusInfo(dev_hndl, result);
         GC.KeepAlive(this);
         return num;
     }
@@ -572,7 +572,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int set_int1sr(uint set_val)
     {
         int num = 0;
-        num = Globals.PCI1_CubClearInterrupt1StatusInfo(dev_hndl, (ushort)set_val);
+        num = Module1.PCI1_CubClearInterrupt1StatusInfo(dev_hndl, (ushort)set_val);
         GC.KeepAlive(this);
         return num;
     }
@@ -580,7 +580,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int get_int1sr(ushort* result)
     {
         int num = 0;
-        num = Globals.PCI1_CubGetInterrupt1StatusInfo(dev_hndl, result);
+        num = Module1.PCI1_CubGetInterrupt1StatusInfo(dev_hndl, result);
         GC.KeepAlive(this);
         return num;
     }
@@ -588,14 +588,14 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int rd_int0sr(ushort* result)
     {
         int num = 0;
-        num = Globals.PCI1_CubReadWord(dev_hndl, 864, result);
+        num = Module1.PCI1_CubReadWord(dev_hndl, 864, result);
         GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int close_hndl()
     {
-        int result = Globals.PCI1_CubCloseHandle(dev_hndl);
+        int result = Module1.PCI1_CubCloseHandle(dev_hndl);
         dev_hndl = (void*)0;
         GC.KeepAlive(this);
         return result;
@@ -605,7 +605,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     {
         int result = 0;
         ushort* ptr = (ushort*)val_in;
-        int num = Globals.PCI1_CubReadData(dev_hndl, rd_adr, rd_len, ptr);
+        int num = Module1.PCI1_CubReadData(dev_hndl, rd_adr, rd_len, ptr);
         GC.KeepAlive(this);
         result = num;
         return result;
@@ -614,7 +614,153 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override unsafe int wr_word(uint wr_adr, ushort val_in)
     {
         int num = 0;
-        num = Globals.PCI1_CubWriteWord(dev_hndl, wr_adr, val_in);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, wr_adr, val_in);
+        GC.KeepAlive(this);
+        return num;
+    }
+
+    /// <summary>
+    /// Zeroes word_len words from addr, word by word; only the last write's status is returned.
+    /// </summary>
+    private unsafe int clr_area(uint addr, int word_len)
+    {
+        int num = 0;
+        for (int i = 0; i < word_len; i++)
+        {
+            num = Module1.PCI1_CubWriteWord(dev_hndl, checked((uint)(addr + i * 2)), 0);
+        }
+        GC.KeepAlive(this);
+        return num;
+    }
+
+    public override int GM_clr()
+    {
+        return clr_area(0, 256);
+    }
+
+    public override int mail_send_clr()
+    {
+        return clr_area(512, 128);
+    }
+
+    public override int mail_rcv0_clr()
+    {
+        return clr_area(1024, 128);
+    }
+
+    public override int mail_rcv1_clr()
+    {
+        return clr_area(1280, 128);
+    }
+
+    /// <summary>
+    /// SA goes to bits 0-5, OWN to bits 8-13 and BPS to bits 14-15 of 854.
+    /// </summary>
+    public override unsafe int set_bsc_ctl(byte SA, byte OWN, byte BPS)
+    {
+        ushort num = unchecked((ushort)((SA & 0x3F) | (OWN & 0x3F) << 8 | (BPS & 3) << 14));
+        int result = Module1.PCI1_CubWriteWord(dev_hndl, 854, num);
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    public override unsafe int rd_sts(ushort* status, ushort* mail_status)
+    {
+        int num = Module1.PCI1_CubReadWord(dev_hndl, 868, status);
+        if (num != 0)
+        {
+            num = Module1.PCI1_CubReadWord(dev_hndl, 838, mail_status);
+        }
+        GC.KeepAlive(this);
+        return num;
+    }
+
+    public override unsafe int rd_qcr(byte* SA, byte* TYPE)
+    {
+        ushort num = 0;
+        int result = Module1.PCI1_CubReadWord(dev_hndl, 848, &num);
+        *SA = (byte)(num & 0x3F);
+        *TYPE = (byte)(num >> 8);
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    /// <summary>
+    /// Receive control word of buffer 0 (840) or 1 (842): SIZE bits 0-5, RDY bit 6, RCV bit 7,
+    /// SRC bits 8-13. A null pointer skips its fields.
+    /// </summary>
+    private unsafe int rd_mail_rx(uint addr, byte* RDY, byte* SIZE, byte* RCV, byte* SRC)
+    {
+        ushort num = 0;
+        int result = Module1.PCI1_CubReadWord(dev_hndl, addr, &num);
+        if (RDY != null)
+        {
+            *RDY = (byte)(num >> 6 & 1);
+        }
+        if (SIZE != null)
+        {
+            *SIZE = (byte)(num & 0x3F);
+            *RCV = (byte)(num >> 7 & 1);
+            *SRC = (byte)(num >> 8 & 0x3F);
+        }
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    public override unsafe int rd_mail_rdy_b0(byte* RDY)
+    {
+        return rd_mail_rx(840, RDY, null, null, null);
+    }
+
+    public override unsafe int rd_mail_rdy_b1(byte* RDY)
+    {
+        return rd_mail_rx(842, RDY, null, null, null);
+    }
+
+    public override unsafe int rd_mail_rx_b0(byte* SIZE, byte* RCV, byte* SRC)
+    {
+        return rd_mail_rx(840, null, SIZE, RCV, SRC);
+    }
+
+    public override unsafe int rd_mail_rx_b1(byte* SIZE, byte* RCV, byte* SRC)
+    {
+        return rd_mail_rx(842, null, SIZE, RCV, SRC);
+    }
+
+    /// <summary>
+    /// The high byte of the mail send control word 838.
+    /// </summary>
+    public override unsafe byte rd_mail_sts()
+    {
+        ushort num = 0;
+        Module1.PCI1_CubReadWord(dev_hndl, 838, &num);
+        GC.KeepAlive(this);
+        return (byte)(num >> 8);
+    }
+
+    public override unsafe ushort rd_mail_error_code()
+    {
+        ushort num = 0;
+        Module1.PCI1_CubReadWord(dev_hndl, 836, &num);
+        GC.KeepAlive(this);
+        return num;
+    }
+
+    /// <summary>
+    /// Writes the four words of MEMBUFF to GM block DOSA, lowest word first, the mirror of
+    /// rd_glb_mem.
+    /// </summary>
+    public override unsafe int wr_slv_io(byte DOSA, ulong MEMBUFF)
+    {
+        int num = 0;
+        int num2 = DOSA * 8;
+        ushort* ptr = (ushort*)&MEMBUFF;
+        for (int i = 0; i < 4; i++)
+        {
+            num = Module1.PCI1_CubWriteWord(dev_hndl, checked((uint)num2), *ptr);
+            ptr++;
+            num2 += 2;
+        }
         GC.KeepAlive(this);
         return num;
     }

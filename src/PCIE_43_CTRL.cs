@@ -527,6 +527,152 @@ public class PCIE_43_CTRL : MKY_43_CTRL
     }
 
     /// <summary>
+    /// Zeroes word_len words from addr, word by word; only the last write's status is returned.
+    /// </summary>
+    private unsafe int clr_area(uint addr, int word_len)
+    {
+        int num = 0;
+        for (int i = 0; i < word_len; i++)
+        {
+            num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, checked((uint)(addr + i * 2)), 0);
+        }
+        GC.KeepAlive((object)this);
+        return num;
+    }
+
+    public override int GM_clr()
+    {
+        return clr_area(0, 256);
+    }
+
+    public override int mail_send_clr()
+    {
+        return clr_area(512, 128);
+    }
+
+    public override int mail_rcv0_clr()
+    {
+        return clr_area(1024, 128);
+    }
+
+    public override int mail_rcv1_clr()
+    {
+        return clr_area(1280, 128);
+    }
+
+    /// <summary>
+    /// SA goes to bits 0-5, OWN to bits 8-13 and BPS to bits 14-15 of 854.
+    /// </summary>
+    public override unsafe int set_bsc_ctl(byte SA, byte OWN, byte BPS)
+    {
+        ushort num = unchecked((ushort)((SA & 0x3F) | (OWN & 0x3F) << 8 | (BPS & 3) << 14));
+        int result = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 854, num);
+        GC.KeepAlive((object)this);
+        return result;
+    }
+
+    public override unsafe int rd_sts(ushort* status, ushort* mail_status)
+    {
+        int num = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 868, status);
+        if (num != 0)
+        {
+            num = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 838, mail_status);
+        }
+        GC.KeepAlive((object)this);
+        return num;
+    }
+
+    public override unsafe int rd_qcr(byte* SA, byte* TYPE)
+    {
+        ushort num = 0;
+        int result = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 848, &num);
+        *SA = (byte)(num & 0x3F);
+        *TYPE = (byte)(num >> 8);
+        GC.KeepAlive((object)this);
+        return result;
+    }
+
+    /// <summary>
+    /// Receive control word of buffer 0 (840) or 1 (842): SIZE bits 0-5, RDY bit 6, RCV bit 7,
+    /// SRC bits 8-13. A null pointer skips its fields.
+    /// </summary>
+    private unsafe int rd_mail_rx(uint addr, byte* RDY, byte* SIZE, byte* RCV, byte* SRC)
+    {
+        ushort num = 0;
+        int result = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, addr, &num);
+        if (RDY != null)
+        {
+            *RDY = (byte)(num >> 6 & 1);
+        }
+        if (SIZE != null)
+        {
+            *SIZE = (byte)(num & 0x3F);
+            *RCV = (byte)(num >> 7 & 1);
+            *SRC = (byte)(num >> 8 & 0x3F);
+        }
+        GC.KeepAlive((object)this);
+        return result;
+    }
+
+    public override unsafe int rd_mail_rdy_b0(byte* RDY)
+    {
+        return rd_mail_rx(840, RDY, null, null, null);
+    }
+
+    public override unsafe int rd_mail_rdy_b1(byte* RDY)
+    {
+        return rd_mail_rx(842, RDY, null, null, null);
+    }
+
+    public override unsafe int rd_mail_rx_b0(byte* SIZE, byte* RCV, byte* SRC)
+    {
+        return rd_mail_rx(840, null, SIZE, RCV, SRC);
+    }
+
+    public override unsafe int rd_mail_rx_b1(byte* SIZE, byte* RCV, byte* SRC)
+    {
+        return rd_mail_rx(842, null, SIZE, RCV, SRC);
+    }
+
+    /// <summary>
+    /// The high byte of the mail send control word 838.
+    /// </summary>
+    public override unsafe byte rd_mail_sts()
+    {
+        ushort num = 0;
+        Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 838, &num);
+        GC.KeepAlive((object)this);
+        return (byte)(num >> 8);
+    }
+
+    public override unsafe ushort rd_mail_error_code()
+    {
+        ushort num = 0;
+        Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 836, &num);
+        GC.KeepAlive((object)this);
+        return num;
+    }
+
+    /// <summary>
+    /// Writes the four words of MEMBUFF to GM block DOSA, lowest word first, the mirror of
+    /// rd_glb_mem.
+    /// </summary>
+    public override unsafe int wr_slv_io(byte DOSA, ulong MEMBUFF)
+    {
+        int num = 0;
+        int num2 = DOSA * 8;
+        ushort* ptr = (ushort*)&MEMBUFF;
+        for (int i = 0; i < 4; i++)
+        {
+            num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, checked((uint)num2), *ptr);
+            ptr++;
+            num2 += 2;
+        }
+        GC.KeepAlive((object)this);
+        return num;
+    }
+
+    /// <summary>
     /// Lets corrupted-state exceptions from native code reach the finally block, so the base class
     /// is still disposed.
     /// </summary>

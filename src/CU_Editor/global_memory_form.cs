@@ -121,6 +121,22 @@ namespace CU_Editor
         private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
 
         /* <Form-functions> */
+        public global_memory_form()
+        {
+            InitializeComponent();
+            DataGridView[] grids = { gmwheader_datgrid, gmwaddr1_datgrid, gmwaddr2_datgrid, gmwascii_datgrid, gmbheader_datgrid, gmbaddr1_datgrid, gmbaddr2_datgrid, gmbascii_datgrid };
+            foreach (DataGridView grid in grids)
+            {
+                grid.Rows.Add(32);
+            }
+            // The header grids show each row's first byte address: 000, 010, ... 1F0.
+            for (int i = 0; i < 32; i++)
+            {
+                gmwheader_datgrid.Rows[i].Cells[0].Value = (i * 16).ToString("X3");
+                gmbheader_datgrid.Rows[i].Cells[0].Value = (i * 16).ToString("X3");
+            }
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions] //for application shortly ending
         protected override void Dispose(bool disposing)
         {
@@ -2199,6 +2215,58 @@ namespace CU_Editor
             
         }
 
+        /// <CellDoubleClick>
+        /// <summary>
+        /// Marks the clicked word's two cells in red and opens the write window for the word beside
+        /// this form. offs is 8 for the right-hand grids; the cells get blue (98) back when the
+        /// word's block lies in the main panel's owned area while "Owned Area" is checked, else
+        /// black (97).
+        /// </summary>
+        private void open_write(DataGridView grid, sbyte datagrid, DataGridViewCellEventArgs e, int offs)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            main_panel cup = (main_panel)main_ptr;
+            int col = e.ColumnIndex & ~1;
+            int addr = e.RowIndex * 16 + offs + col;
+            sbyte color = 97;
+            if (checkBox1.Checked && addr / 8 >= cup.old_sa && addr / 8 < cup.old_sa + cup.old_own)
+            {
+                color = 98;
+            }
+            grid.Rows[e.RowIndex].Cells[col].Style.ForeColor = Color.Red;
+            grid.Rows[e.RowIndex].Cells[col + 1].Style.ForeColor = Color.Red;
+            fm_wr = new write_from(main_ptr, datagrid, color, e.RowIndex, e.ColumnIndex, 103, addr);
+            fm_wr.Location = new Point(this.Right, this.Top);
+            fm_wr.Show();
+        }
+        private void gmwaddr1_datgrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            open_write(gmwaddr1_datgrid, 97, e, 0);
+        }
+        private void gmwaddr2_datgrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            open_write(gmwaddr2_datgrid, 98, e, 8);
+        }
+        private void gmwascii_datgrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            open_write(gmwascii_datgrid, 99, e, 0);
+        }
+        private void gmbaddr1_datgrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            open_write(gmbaddr1_datgrid, 100, e, 0);
+        }
+        private void gmbaddr2_datgrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            open_write(gmbaddr2_datgrid, 101, e, 8);
+        }
+        private void gmbascii_datgrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            open_write(gmbascii_datgrid, 102, e, 0);
+        }
+        /// <CellDoubleClick>
         /// <macro recover>
     }
 }

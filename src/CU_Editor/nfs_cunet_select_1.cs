@@ -126,7 +126,7 @@ namespace CU_Editor
 
 			// Index 0 is Japanese and 1 is English, as in the combo items; -1 (nothing picked)
 			// falls to the Japanese branch here.
-			gui_lang = (uint)this.lang_combo.SelectedIndex;
+			gui_lang = MKY_43_CTRL.gui_lang = (uint)this.lang_combo.SelectedIndex;
 			uint selectedIndex = (uint)this.board_sel_list.SelectedIndex;
 			// The three lists share one index with the list box rows, so they must be filled in
 			// the same order as add_board_to_list.
@@ -317,6 +317,7 @@ namespace CU_Editor
 			this.lang_label.Text = "言語";
 			this.lang_label.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.timer1.Interval = 2000;
+			this.timer1.Enabled = true;
 			this.timer1.Tick += new System.EventHandler(timer1_Tick);
 			this.tableLayoutPanel1.ColumnCount = 1;
 			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
@@ -410,7 +411,47 @@ namespace CU_Editor
 				return;
 			}
 			this.updating = 1;
-
+			// Asks the USB, PCI and PCI Express libraries for their boards (types 0, 3 and 4);
+			// types 1 and 2 have no library of their own to ask.
+			MKY_43_CTRL[] ctrl_list = new MKY_43_CTRL[3] { this.usb_ctrl, this.pci1_ctrl, this.pcie_ctrl };
+			byte[] ctrl_type = new byte[3] { 0, 3, 4 };
+			System.Collections.Generic.List<byte> seq_list = new System.Collections.Generic.List<byte>();
+			System.Collections.Generic.List<byte> found = new System.Collections.Generic.List<byte>();
+			byte[] id_buf = new byte[256];
+			for (int i = 0; i < ctrl_list.Length; i++)
+			{
+				byte cnt = 0;
+				int rc;
+				unsafe
+				{
+					fixed (byte* id_ptr = id_buf)
+					{
+						rc = ctrl_list[i].board_chk(&cnt, id_ptr);
+					}
+				}
+				for (int n = 0; rc != 0 && n < cnt; n++)
+				{
+					seq_list.Add((byte)n);
+					found.Add(ctrl_type[i]);
+					found.Add(id_buf[n]);
+				}
+			}
+			// found holds a type and an id for each board, so a change in either rebuilds the list.
+			if (this.old_board_id_list_tmp == null || !System.Linq.Enumerable.SequenceEqual(found, this.old_board_id_list_tmp))
+			{
+				this.board_sel_list.Items.Clear();
+				this.board_cnt = (byte)seq_list.Count;
+				this.board_seq_list = seq_list.ToArray();
+				this.board_id_list = new byte[this.board_cnt];
+				this.board_type_list = new byte[this.board_cnt];
+				for (int n = 0; n < this.board_cnt; n++)
+				{
+					this.board_type_list[n] = found[n * 2];
+					this.board_id_list[n] = found[n * 2 + 1];
+					this.add_board_to_list(this.board_id_list[n].ToString(), this.board_type_list[n]);
+				}
+				this.old_board_id_list_tmp = found.ToArray();
+			}
 			this.updating = 0;
 		}
 

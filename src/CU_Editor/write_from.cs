@@ -82,6 +82,17 @@ namespace CU_Editor
             this.read_data();
 		}
 
+		/// <summary>
+		/// Shows the word now at addr_set as four hex digits.
+		/// </summary>
+		private unsafe void read_data()
+		{
+			main_panel main_panel = (main_panel)this.gm_ptr;
+			ushort num = 0;
+			main_panel.mky_ctrl.rd_word(unchecked((uint)this.addr_set), &num);
+			this.wfinput_mtxtbox.Text = num.ToString("X4");
+		}
+
 		private void adm()
 		{
 			if (this.components != null)

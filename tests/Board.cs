@@ -1,0 +1,59 @@
+using System;
+using System.Reflection;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Opens boards of the stand-in and reaches the forms' private members.
+/// </summary>
+internal static class Board
+{
+    /// <summary>
+    /// Lists ids as the boards of the library read from env and opens the first through a new
+    /// controller, as the selection window does.
+    /// </summary>
+    public static T open<T>(string env, string ids) where T : MKY_43_CTRL, new()
+    {
+        Environment.SetEnvironmentVariable(env, ids);
+        T ctrl = new T();
+        ctrl.set_seq_id(0);
+        ctrl.init_hndl();
+        return ctrl;
+    }
+
+    public static unsafe ushort rd(MKY_43_CTRL ctrl, uint addr)
+    {
+        ushort val = 0;
+        Assert.NotEqual(0, ctrl.rd_word(addr, &val));
+        return val;
+    }
+
+    private const BindingFlags ALL = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+    public static T get<T>(object obj, string name)
+    {
+        for (Type t = obj.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, ALL);
+            if (f != null)
+            {
+                return (T)f.GetValue(obj);
+            }
+        }
+        throw new MissingFieldException(name);
+    }
+
+    public static object call(object obj, string name, params object[] args)
+    {
+        for (Type t = obj.GetType(); t != null; t = t.BaseType)
+        {
+            MethodInfo m = t.GetMethod(name, ALL);
+            if (m != null)
+            {
+                return m.Invoke(obj, args);
+            }
+        }
+        throw new MissingMethodException(name);
+    }
+}
