@@ -57,3 +57,36 @@ internal static class Board
         throw new MissingMethodException(name);
     }
 }
+
+internal static class Forms
+{
+    /// <summary>
+    /// Answers the next selection dialog that opens, from inside its modal loop.
+    /// </summary>
+    public static void answer_next_dialog(bool yes)
+    {
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            CU_Editor.sel_form dialog = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<CU_Editor.sel_form>(System.Windows.Forms.Application.OpenForms));
+            if (dialog != null)
+            {
+                timer.Stop();
+                Board.call(dialog, yes ? "yes_btn_Click" : "no_btn_Click", null, EventArgs.Empty);
+            }
+        };
+        timer.Start();
+    }
+
+    /// <summary>
+    /// Stops a main panel's timer and hides it with its windows, without ending the program.
+    /// </summary>
+    public static void put_away(CU_Editor.main_panel panel)
+    {
+        Board.get<System.Windows.Forms.Timer>(panel, "timer1").Enabled = false;
+        foreach (System.Windows.Forms.Form form in new System.Windows.Forms.Form[] { panel.fm_gm, panel.fm_reg16, panel.fm_reg64, panel })
+        {
+            form?.Hide();
+        }
+    }
+}

@@ -215,7 +215,7 @@ namespace CU_Editor
 			// Set before Close so on_destroy skips Application.Exit while the main panel stays
 			// open.
 			this.strt_mky_43_form = 1;
-			if (selectedIndex2 == 0)
+			if (Module1.is_japanese(selectedIndex2) != 0)
 			{
 				main_panel.set_japanese();
 			}
