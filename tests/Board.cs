@@ -79,6 +79,14 @@ internal static class Forms
     }
 
     /// <summary>
+    /// One tick of the main panel's timer.
+    /// </summary>
+    public static void tick(CU_Editor.main_panel panel)
+    {
+        Board.call(panel, "timer1_Tick", null, EventArgs.Empty);
+    }
+
+    /// <summary>
     /// Stops a main panel's timer and hides it with its windows, without ending the program.
     /// </summary>
     public static void put_away(CU_Editor.main_panel panel)

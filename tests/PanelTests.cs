@@ -15,13 +15,8 @@ public class PanelTests
         main_panel mp = new main_panel(ctrl, 0, id);
         mp.set_english();
         Board.call(mp, "btn_gm_Click", null, EventArgs.Empty);
-        tick(mp);
+        Forms.tick(mp);
         return mp;
-    }
-
-    private static void tick(main_panel mp)
-    {
-        Board.call(mp, "timer1_Tick", null, EventArgs.Empty);
     }
 
     /// <summary>
@@ -110,7 +105,7 @@ public class PanelTests
         {
             Assert.Equal(Color.Blue, mp.fm_gm.gmbaddr1_datgrid.Rows[0].Cells[0].Style.ForeColor);
             ctrl.wr_word(854, 0x0101);
-            tick(mp);
+            Forms.tick(mp);
             Assert.Equal(Color.Black, mp.fm_gm.gmbaddr1_datgrid.Rows[0].Cells[0].Style.ForeColor);
             Assert.Equal(Color.Blue, mp.fm_gm.gmbaddr2_datgrid.Rows[0].Cells[0].Style.ForeColor);
         }
@@ -142,7 +137,7 @@ public class PanelTests
             Assert.Equal(0x2222, Board.rd(ctrl, 16));
 
             ctrl.wr_word(870, 0x8000);
-            tick(mp);
+            Forms.tick(mp);
             enter(open_write(mp, "gmbaddr1_datgrid", 1, 1), "3333");
             Assert.Equal(0x2222, Board.rd(ctrl, 16));
             Application.OpenForms.OfType<msg_form>().Last().Close();

@@ -18,11 +18,6 @@ public class RegisterTests
         return mp;
     }
 
-    private static void tick(main_panel mp)
-    {
-        Board.call(mp, "timer1_Tick", null, EventArgs.Empty);
-    }
-
     private static void write(Form fm, string grid, int column, int row, string text)
     {
         Board.call(fm, grid + "_CellDoubleClick", null, new DataGridViewCellEventArgs(column, row));
@@ -40,7 +35,7 @@ public class RegisterTests
         main_panel mp = panel(ctrl, 51);
         try
         {
-            tick(mp);
+            Forms.tick(mp);
             Assert.Equal("350", mp.fm_reg16.r16val_datgrid_1.Rows[4].Cells[0].Value);
             Assert.Equal("QCR", mp.fm_reg16.r16val_datgrid_1.Rows[4].Cells[1].Value);
             Assert.Equal("0045", mp.fm_reg16.r16val_datgrid_1.Rows[4].Cells[2].Value);
@@ -62,7 +57,7 @@ public class RegisterTests
         try
         {
             write(mp.fm_reg16, "r16val_datgrid_1", 2, 7, "0305");
-            tick(mp);
+            Forms.tick(mp);
             Assert.Equal(new[] { 5, 3 }, new[] { mp.old_sa, mp.old_own });
             Assert.Equal(System.Drawing.Color.Black, mp.fm_reg16.r16val_datgrid_1.Rows[7].Cells[2].Style.ForeColor);
         }
@@ -81,7 +76,7 @@ public class RegisterTests
         main_panel mp = panel(ctrl, 53);
         try
         {
-            tick(mp);
+            Forms.tick(mp);
             // 864 clears the status bits it names instead of storing the word.
             write(mp.fm_reg16, "r16val_datgrid_1", 0, 10, "0030");
             Assert.Equal(0x00C0, Board.rd(ctrl, 864));
