@@ -79,6 +79,21 @@ internal static class Forms
     }
 
     /// <summary>
+    /// Double-clicks a cell of a form's grid and returns the write window it opened.
+    /// </summary>
+    public static CU_Editor.write_from open_write(System.Windows.Forms.Form form, string grid, int column, int row)
+    {
+        Board.call(form, grid + "_CellDoubleClick", null, new System.Windows.Forms.DataGridViewCellEventArgs(column, row));
+        return Board.get<CU_Editor.write_from>(form, "fm_wr");
+    }
+
+    public static void enter(CU_Editor.write_from wr, string text, string button = "wrt_btn_Click")
+    {
+        Board.get<System.Windows.Forms.MaskedTextBox>(wr, "wfinput_mtxtbox").Text = text;
+        Board.call(wr, button, null, EventArgs.Empty);
+    }
+
+    /// <summary>
     /// One tick of the main panel's timer.
     /// </summary>
     public static void tick(CU_Editor.main_panel panel)

@@ -19,21 +19,6 @@ public class PanelTests
         return mp;
     }
 
-    /// <summary>
-    /// Double-clicks a cell of a GM grid and returns the write window it opened.
-    /// </summary>
-    private static write_from open_write(main_panel mp, string grid, int column, int row)
-    {
-        Board.call(mp.fm_gm, grid + "_CellDoubleClick", null, new DataGridViewCellEventArgs(column, row));
-        return Board.get<write_from>(mp.fm_gm, "fm_wr");
-    }
-
-    private static void enter(write_from wr, string text, string button = "wrt_btn_Click")
-    {
-        Board.get<MaskedTextBox>(wr, "wfinput_mtxtbox").Text = text;
-        Board.call(wr, button, null, EventArgs.Empty);
-    }
-
     private static string[] cells(DataGridView grid, int row, int from, int count)
     {
         return Enumerable.Range(from, count).Select(c => grid.Rows[row].Cells[c].Value.ToString()).ToArray();
@@ -74,18 +59,18 @@ public class PanelTests
         main_panel mp = panel(ctrl, 42);
         try
         {
-            write_from wr = open_write(mp, "gmwaddr2_datgrid", 3, 1);
+            write_from wr = Forms.open_write(mp.fm_gm, "gmwaddr2_datgrid", 3, 1);
             Assert.Equal("0x01A", Board.get<Label>(wr, "wfaddr2_txt").Text);
             Assert.Equal("CAFE", Board.get<MaskedTextBox>(wr, "wfinput_mtxtbox").Text);
             Assert.Equal(new[] { Color.Red, Color.Red }, colors(mp.fm_gm.gmwaddr2_datgrid, 1, 2, 2));
 
-            enter(wr, "BEEF");
+            Forms.enter(wr, "BEEF");
             Assert.Equal(0xBEEF, Board.rd(ctrl, 26));
             Assert.True(wr.IsDisposed);
             Assert.Equal(new[] { Color.Blue, Color.Blue }, colors(mp.fm_gm.gmwaddr2_datgrid, 1, 2, 2));
 
             // Outside the owned area the cells get black back.
-            enter(open_write(mp, "gmbascii_datgrid", 5, 2), "0102");
+            Forms.enter(Forms.open_write(mp.fm_gm, "gmbascii_datgrid", 5, 2), "0102");
             Assert.Equal(0x0102, Board.rd(ctrl, 36));
             Assert.Equal(new[] { Color.Black, Color.Black }, colors(mp.fm_gm.gmbaddr1_datgrid, 2, 4, 2));
         }
@@ -126,19 +111,19 @@ public class PanelTests
         try
         {
             int notices = Application.OpenForms.OfType<msg_form>().Count();
-            enter(open_write(mp, "gmbaddr1_datgrid", 0, 0), "1111");
+            Forms.enter(Forms.open_write(mp.fm_gm, "gmbaddr1_datgrid", 0, 0), "1111");
             Assert.Equal(0, Board.rd(ctrl, 0));
             msg_form notice = Application.OpenForms.OfType<msg_form>().Last();
             Assert.Equal(notices + 1, Application.OpenForms.OfType<msg_form>().Count());
             Assert.StartsWith("Caution", Board.get<Label>(notice, "msg_label").Text);
             notice.Close();
 
-            enter(open_write(mp, "gmbaddr1_datgrid", 1, 1), "2222");
+            Forms.enter(Forms.open_write(mp.fm_gm, "gmbaddr1_datgrid", 1, 1), "2222");
             Assert.Equal(0x2222, Board.rd(ctrl, 16));
 
             ctrl.wr_word(870, 0x8000);
             Forms.tick(mp);
-            enter(open_write(mp, "gmbaddr1_datgrid", 1, 1), "3333");
+            Forms.enter(Forms.open_write(mp.fm_gm, "gmbaddr1_datgrid", 1, 1), "3333");
             Assert.Equal(0x2222, Board.rd(ctrl, 16));
             Application.OpenForms.OfType<msg_form>().Last().Close();
         }
@@ -156,7 +141,7 @@ public class PanelTests
         main_panel mp = panel(ctrl, 45);
         try
         {
-            enter(open_write(mp, "gmwaddr2_datgrid", 0, 2), "FFFF", "button2_Click");
+            Forms.enter(Forms.open_write(mp.fm_gm, "gmwaddr2_datgrid", 0, 2), "FFFF", "button2_Click");
             Assert.Equal(0x0A0B, Board.rd(ctrl, 40));
             Assert.Equal(new[] { Color.Black, Color.Black }, colors(mp.fm_gm.gmwaddr2_datgrid, 2, 0, 2));
         }

@@ -18,14 +18,6 @@ public class RegisterTests
         return mp;
     }
 
-    private static void write(Form fm, string grid, int column, int row, string text)
-    {
-        Board.call(fm, grid + "_CellDoubleClick", null, new DataGridViewCellEventArgs(column, row));
-        write_from wr = Board.get<write_from>(fm, "fm_wr");
-        Board.get<MaskedTextBox>(wr, "wfinput_mtxtbox").Text = text;
-        Board.call(wr, "wrt_btn_Click", null, EventArgs.Empty);
-    }
-
     [Fact]
     public void register_values_show_in_their_rows_after_one_refresh()
     {
@@ -56,7 +48,7 @@ public class RegisterTests
         main_panel mp = panel(ctrl, 52);
         try
         {
-            write(mp.fm_reg16, "r16val_datgrid_1", 2, 7, "0305");
+            Forms.enter(Forms.open_write(mp.fm_reg16, "r16val_datgrid_1", 2, 7), "0305");
             Forms.tick(mp);
             Assert.Equal(new[] { 5, 3 }, new[] { mp.old_sa, mp.old_own });
             Assert.Equal(System.Drawing.Color.Black, mp.fm_reg16.r16val_datgrid_1.Rows[7].Cells[2].Style.ForeColor);
@@ -78,10 +70,10 @@ public class RegisterTests
         {
             Forms.tick(mp);
             // 864 clears the status bits it names instead of storing the word.
-            write(mp.fm_reg16, "r16val_datgrid_1", 0, 10, "0030");
+            Forms.enter(Forms.open_write(mp.fm_reg16, "r16val_datgrid_1", 0, 10), "0030");
             Assert.Equal(0x00C0, Board.rd(ctrl, 864));
             // 840 while started keeps the receive-enable bit.
-            write(mp.fm_reg16, "r16val_datgrid_1", 0, 2, "0040");
+            Forms.enter(Forms.open_write(mp.fm_reg16, "r16val_datgrid_1", 0, 2), "0040");
             Assert.Equal(0x0040, Board.rd(ctrl, 840));
             Assert.Equal(1u, mp.rcv_m0);
         }
@@ -98,9 +90,9 @@ public class RegisterTests
         main_panel mp = panel(ctrl, 54);
         try
         {
-            write(mp.fm_reg64, "r64val_datgrid_1_2", 1, 0, "ABCD");
+            Forms.enter(Forms.open_write(mp.fm_reg64, "r64val_datgrid_1_2", 1, 0), "ABCD");
             Assert.Equal(0xABCD, Board.rd(ctrl, 768 + 2 * (1 + 2)));
-            write(mp.fm_reg64, "r64val_datgrid_1_3", 1, 1, "0F0F");
+            Forms.enter(Forms.open_write(mp.fm_reg64, "r64val_datgrid_1_3", 1, 1), "0F0F");
             Assert.Equal(0x0F0F, Board.rd(ctrl, 784 + 2));
         }
         finally
