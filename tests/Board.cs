@@ -113,3 +113,22 @@ internal static class Forms
         }
     }
 }
+
+/// <summary>
+/// A USB board that stops taking word writes once it is open, as an unplugged one does. It
+/// throws when a write has been retried far more often than the program retries, so a retry
+/// without end fails the test instead of hanging it.
+/// </summary>
+internal class unplugged_ctrl : CUB_43_CTRL
+{
+    public int writes;
+
+    public override int wr_word(uint wr_adr, ushort val_in)
+    {
+        if (++writes > 1000)
+        {
+            throw new InvalidOperationException("a failed write is retried without end");
+        }
+        return 0;
+    }
+}

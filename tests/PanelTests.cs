@@ -120,12 +120,36 @@ public class PanelTests
 
             Forms.enter(Forms.open_write(mp.fm_gm, "gmbaddr1_datgrid", 1, 1), "2222");
             Assert.Equal(0x2222, Board.rd(ctrl, 16));
+            // Cleared positions show the prompt '0' and are written as those zeros.
+            Forms.enter(Forms.open_write(mp.fm_gm, "gmbaddr1_datgrid", 3, 1), "12");
+            Assert.Equal(0x1200, Board.rd(ctrl, 18));
 
             ctrl.wr_word(870, 0x8000);
             Forms.tick(mp);
             Forms.enter(Forms.open_write(mp.fm_gm, "gmbaddr1_datgrid", 1, 1), "3333");
             Assert.Equal(0x2222, Board.rd(ctrl, 16));
             Application.OpenForms.OfType<msg_form>().Last().Close();
+        }
+        finally
+        {
+            Forms.put_away(mp);
+        }
+    }
+
+    [Fact]
+    public void a_write_the_board_keeps_refusing_is_tried_ten_times_and_the_window_closes()
+    {
+        Environment.SetEnvironmentVariable("CUB_USB", "47");
+        unplugged_ctrl ctrl = new unplugged_ctrl();
+        ctrl.set_seq_id(0);
+        ctrl.init_hndl();
+        main_panel mp = panel(ctrl, 47);
+        try
+        {
+            write_from wr = Forms.open_write(mp.fm_gm, "gmwaddr1_datgrid", 0, 0);
+            Forms.enter(wr, "1234");
+            Assert.Equal(10, ctrl.writes);
+            Assert.True(wr.IsDisposed);
         }
         finally
         {

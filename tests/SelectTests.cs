@@ -82,6 +82,34 @@ public class SelectTests
     }
 
     [Fact]
+    public void a_board_that_takes_no_writes_is_opened_uninitialized_after_a_few_tries()
+    {
+        CUB_43_CTRL before = Board.open<CUB_43_CTRL>("CUB_USB", "36");
+        before.wr_word(10, 0x1234);
+        nfs_cunet_select_1 fm = searched("36", null, null);
+        unplugged_ctrl ctrl = new unplugged_ctrl();
+        typeof(nfs_cunet_select_1).GetField("usb_ctrl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(fm, ctrl);
+        fm.Show();
+        Board.get<ListBox>(fm, "board_sel_list").SelectedIndex = 0;
+
+        Forms.answer_next_dialog(true);
+        Board.call(fm, "sel_btn_Click", null, EventArgs.Empty);
+
+        main_panel mp = Application.OpenForms.OfType<main_panel>().Last();
+        try
+        {
+            Assert.Same(ctrl, mp.mky_ctrl);
+            Assert.Equal(10, ctrl.writes);
+            // init_reg follows only a write to SCR that succeeded.
+            Assert.Equal(0x1234, Board.rd(ctrl, 10));
+        }
+        finally
+        {
+            Forms.put_away(mp);
+        }
+    }
+
+    [Fact]
     public void answering_no_opens_the_board_as_it_is()
     {
         CUB_43_CTRL before = Board.open<CUB_43_CTRL>("CUB_USB", "34");

@@ -181,16 +181,20 @@ namespace CU_Editor
 				if (sel_form.result_ptr_ptr == 1)
 				{
 					int num = 0;
+					int tries = 0;
 					do
 					{
-						// Retries until wr_word returns non-zero; if the write never succeeds this
-						// loop never ends and the UI thread hangs.
+						// Writes until wr_word returns non-zero, at most 10 times, so a board that
+						// no longer answers does not hang the UI thread.
 						num = mKY_43_CTRL.wr_word(870u, 0);
 					}
-					while (num == 0);
+					while (num == 0 && ++tries < 10);
 					// Runs only after the write at address 870 has succeeded, so the register
 					// reset follows it.
-					mKY_43_CTRL.init_reg();
+					if (num != 0)
+					{
+						mKY_43_CTRL.init_reg();
+					}
 				}
 			}
 			else
@@ -200,12 +204,16 @@ namespace CU_Editor
 				if (sel_form.result_ptr_ptr == 1)
 				{
 					int num = 0;
+					int tries = 0;
 					do
 					{
 						num = mKY_43_CTRL.wr_word(870u, 0);
 					}
-					while (num == 0);
-					mKY_43_CTRL.init_reg();
+					while (num == 0 && ++tries < 10);
+					if (num != 0)
+					{
+						mKY_43_CTRL.init_reg();
+					}
 				}
 			}
 			mKY_43_CTRL.clear_count_int0sr();

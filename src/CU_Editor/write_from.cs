@@ -30,6 +30,8 @@ namespace CU_Editor
 
 		private sbyte state_hex = 0;
 
+		private int write_tries = 0;
+
 		private int index = 0;
 
 		private Form gm_ptr;
@@ -511,8 +513,8 @@ namespace CU_Editor
 				// 512 only raises the notice.
 				if ((int)this.addr_set >= (int)main_panel.old_sa * 8 && this.addr_set < (int)(main_panel.old_sa + main_panel.old_own) * 8)
 				{
-					// Convert.ToUInt16 with base 16 throws FormatException on empty text. The mask
-					// pads with the prompt character '0', so four hex digits are normally present.
+					// Text includes the prompt character '0' in cleared positions, so four hex
+					// digits are present, as the field shows them.
 					num = (int)main_panel.mky_ctrl.wr_word((uint)this.addr_set, Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
 				}
 				else
@@ -579,8 +581,9 @@ namespace CU_Editor
 			{
 				num = (int)main_panel.mky_ctrl.wr_word((uint)this.addr_set, Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
 			}
-			// The return value of the controller call decides whether write_data runs again.
-			if (num == 0)
+			// The return value of the controller call decides whether write_data runs again, at
+			// most 10 times in all, so a board that no longer answers ends the retries.
+			if (num == 0 && ++this.write_tries < 10)
 			{
 				this.write_data();
 			}
@@ -688,7 +691,7 @@ namespace CU_Editor
 			this.wfinput_mtxtbox.SkipLiterals = false;
 			this.wfinput_mtxtbox.TabIndex = 0;
 			this.wfinput_mtxtbox.TextAlign = HorizontalAlignment.Center;
-			this.wfinput_mtxtbox.TextMaskFormat = MaskFormat.ExcludePromptAndLiterals;
+			this.wfinput_mtxtbox.TextMaskFormat = MaskFormat.IncludePromptAndLiterals;
 			this.wfinput_mtxtbox.TextChanged += new EventHandler(this.wfinput_mtxtbox_TextChanged);
 			this.wfinput_mtxtbox.KeyDown += new KeyEventHandler(this.wfinput_mtxtbox_KeyDown);
 			this.wfinput_mtxtbox.KeyPress += new KeyPressEventHandler(this.wfinput_mtxtbox_KeyPress);
@@ -778,8 +781,7 @@ namespace CU_Editor
 		private void wfinput_mtxtbox_KeyDown(object sender, KeyEventArgs e)
 		{
 			int selectionStart = this.wfinput_mtxtbox.SelectionStart;
-			// state_press drops repeated KeyDown events until KeyUp clears it. The flag is set and
-			// cleared within this handler.
+			// state_press drops repeated KeyDown events until KeyUp clears it.
 			if (this.state_press)
 			{
 				return;
@@ -789,7 +791,6 @@ namespace CU_Editor
 			// non-hex character.
 			this.txt_beforechange = this.wfinput_mtxtbox.Text;
 			this.state_back = false;
-			this.state_press = false;
 			if (e.KeyCode == Keys.Back)
 			{
 				this.state_back = true;
