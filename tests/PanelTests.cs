@@ -139,10 +139,7 @@ public class PanelTests
     [Fact]
     public void a_write_the_board_keeps_refusing_is_tried_ten_times_and_the_window_closes()
     {
-        Environment.SetEnvironmentVariable("CUB_USB", "47");
-        unplugged_ctrl ctrl = new unplugged_ctrl();
-        ctrl.set_seq_id(0);
-        ctrl.init_hndl();
+        unplugged_ctrl ctrl = Board.open<unplugged_ctrl>("CUB_USB", "47");
         main_panel mp = panel(ctrl, 47);
         try
         {
