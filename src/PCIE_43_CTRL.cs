@@ -1,7 +1,5 @@
-using CU_Editor;
 using System;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 /// <summary>
@@ -10,7 +8,6 @@ using System.Windows.Forms;
 /// </summary>
 public class PCIE_43_CTRL : MKY_43_CTRL
 {
-    private uint nfs_cunet_seq_id;
     /// <summary>
     /// Null means no board is open; hndl_is_null relies on this, and both close methods set it back
     /// to null.
@@ -38,7 +35,7 @@ public class PCIE_43_CTRL : MKY_43_CTRL
     public override unsafe void init_hndl()
     {
         // The sequence id must be set through set_seq_id before this call, or board 0 is opened.
-        PCIE_43_CTRL.dev_hndl = Module1.PCIE_CubOpenHandle((int)this.nfs_cunet_seq_id);
+        PCIE_43_CTRL.dev_hndl = Module1.PCIE_CubOpenHandle((int)this.cunet_seq_id);
         // A returned handle of -1 means the open failed; the whole process then exits instead of
         // returning an error.
         if ((IntPtr)PCIE_43_CTRL.dev_hndl == new IntPtr(-1))
@@ -51,83 +48,82 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         }
         // Keeps this object reachable until the native call has returned; every wrapper below ends
         // the same way.
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 
     public override void set_seq_id(int board_id)
     {
-        this.nfs_cunet_seq_id = (uint)board_id;
+        this.cunet_seq_id = (uint)board_id;
     }
 
     public override unsafe int init_reg()
     {
         // The reset result is overwritten by the interrupt clears below and never returned.
         int num = Module1.PCIE_CubResetBoard(PCIE_43_CTRL.dev_hndl);
-        int millisecondsTimeout = 100;
         // Gives the board 100 ms to come out of reset before any register is touched.
-        Thread.Sleep(millisecondsTimeout);
+        Thread.Sleep(100);
         // Writing all 16 bits set clears every interrupt status bit at once.
-        num = this.set_int0sr((uint)ushort.MaxValue);
-        num = this.set_int1sr((uint)ushort.MaxValue);
+        num = this.set_int0sr(ushort.MaxValue);
+        num = this.set_int1sr(ushort.MaxValue);
         num = this.clear_count_int0sr();
         num = this.clear_count_int1sr();
         // A nonzero result means success, so each clear below runs only if the step before it
         // succeeded.
-        if (Convert.ToBoolean(num))
+        if (num != 0)
             num = this.GM_clr();
-        if (Convert.ToBoolean(num))
+        if (num != 0)
             num = this.mail_send_clr();
-        if (Convert.ToBoolean(num))
+        if (num != 0)
             num = this.mail_rcv0_clr();
-        if (Convert.ToBoolean(num))
+        if (num != 0)
             num = this.mail_rcv1_clr();
         // These seven zero writes run even when an earlier clear failed, and the method returns
         // only the result of the last one.
-        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 898U, (ushort)0);
-        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 900U, (ushort)0);
-        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 902U, (ushort)0);
-        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 904U, (ushort)0);
-        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 906U, (ushort)0);
-        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 908U, (ushort)0);
-        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 910U, (ushort)0);
-        GC.KeepAlive((object)this);
+        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 898U, 0);
+        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 900U, 0);
+        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 902U, 0);
+        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 904U, 0);
+        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 906U, 0);
+        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 908U, 0);
+        num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 910U, 0);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int set_final_statn(uint NFS)
     {
         int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 850U, (ushort)NFS);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int strt_net()
     {
         // The control word is written first; auto transfer starts only if that write succeeded.
-        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 870U, (ushort)0x100);
-        if (Convert.ToBoolean(num))
+        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 870U, 0x100);
+        if (num != 0)
             num = Module1.PCIE_CubStartAutoTrans(PCIE_43_CTRL.dev_hndl, 400);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int stp_net()
     {
         // Clears the control word first, then stops auto transfer only if that write succeeded.
-        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 870U, (ushort)0);
-        if (Convert.ToBoolean(num))
+        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 870U, 0);
+        if (num != 0)
             num = Module1.PCIE_CubStopAutoTrans(PCIE_43_CTRL.dev_hndl);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int strt_gmm()
     {
         // Same start sequence as strt_net, with a different control word in 870.
-        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 870U, (ushort)0x8000);
-        if (Convert.ToBoolean(num))
+        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 870U, 0x8000);
+        if (num != 0)
             num = Module1.PCIE_CubStartAutoTrans(PCIE_43_CTRL.dev_hndl, 400);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
@@ -136,33 +132,30 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         // The handle becomes null even if the close call fails.
         int num = Module1.PCIE_CubCloseHandle(PCIE_43_CTRL.dev_hndl);
         PCIE_43_CTRL.dev_hndl = (void*)0;
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int set_qcr(byte SA)
     {
-        uint num1 = 0;
         // The value written is SA + 64. For example, SA 5 writes 69, and the largest SA of 255
         // writes 319, which still fits in 16 bits.
-        uint num2 = num1 + (uint)SA;
-        ushort set_data = (ushort)(num2 + 64U);
-        int num3 = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 848U, set_data);
-        GC.KeepAlive((object)this);
-        return num3;
+        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 848U, (ushort)(SA + 64));
+        GC.KeepAlive(this);
+        return num;
     }
 
     public override unsafe int set_mail_rx_b0(ushort set_data)
     {
         int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 840U, set_data);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int set_mail_rx_b1(ushort set_data)
     {
         int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 842U, set_data);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
@@ -176,11 +169,10 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         ushort* numPtr = (ushort*)MAILBUFF;
         for (int index = 0; index < 128; ++index)
         {
-            ushort* recvval = numPtr;
-            val = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, (uint)(ushort)(index * 2 + 1024), recvval);
+            val = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, (uint)(index * 2 + 1024), numPtr);
             ++numPtr;
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return val;
     }
 
@@ -194,35 +186,32 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         ushort* numPtr = (ushort*)MAILBUFF;
         for (int index = 0; index < 128; ++index)
         {
-            ushort* recvval = numPtr;
-            val = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, (uint)(ushort)(index * 2 + 1280), recvval);
+            val = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, (uint)(index * 2 + 1280), numPtr);
             ++numPtr;
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return val;
     }
 
     public override unsafe int wr_mail_b0(void* MAILBUFF, ushort WordLen)
     {
         int num1 = 0;
-        byte* numPtr = (byte*)MAILBUFF;
         ushort* sendval1 = (ushort*)MAILBUFF;
         // Writes WordLen words from MAILBUFF to consecutive addresses starting at 1024. The
         // returned value is 0 when WordLen is 0.
-        for (int index = 0; index < (int)WordLen; ++index)
-            num1 = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, (uint)(ushort)(index * 2 + 1024), sendval1[index]);
-        GC.KeepAlive((object)this);
+        for (int index = 0; index < WordLen; ++index)
+            num1 = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, (uint)(index * 2 + 1024), sendval1[index]);
+        GC.KeepAlive(this);
         return num1;
     }
 
     public override unsafe int wr_mail_b1(void* MAILBUFF, ushort WordLen)
     {
         int num1 = 0;
-        byte* numPtr = (byte*)MAILBUFF;
         ushort* sendval1 = (ushort*)MAILBUFF;
-        for (int index = 0; index < (int)WordLen; ++index)
-            num1 = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, (uint)(ushort)(index * 2 + 1280), sendval1[index]);
-        GC.KeepAlive((object)this);
+        for (int index = 0; index < WordLen; ++index)
+            num1 = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, (uint)(index * 2 + 1280), sendval1[index]);
+        GC.KeepAlive(this);
         return num1;
     }
 
@@ -230,41 +219,36 @@ public class PCIE_43_CTRL : MKY_43_CTRL
     {
         // MAILSIZE is counted in units of four words. For example, MAILSIZE 3 copies 12 words to
         // addresses 512 to 534, and 255 copies 1020 words, up to address 2550.
-        ushort num1 = (ushort)((uint)MAILSIZE * 4U);
-        byte* numPtr = (byte*)MAILBUFF;
+        ushort num1 = (ushort)(MAILSIZE * 4);
         // The send area is cleared before it is filled, and each later step runs only if the
         // previous one returned nonzero.
         int num2 = this.mail_send_clr();
-        if (Convert.ToBoolean(num2))
+        if (num2 != 0)
         {
             ushort* sendval1 = (ushort*)MAILBUFF;
-            for (int index = 0; index < (int)num1; ++index)
-                num2 = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, (uint)(ushort)(index * 2 + 512), sendval1[index]);
+            for (int index = 0; index < num1; ++index)
+                num2 = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, (uint)(index * 2 + 512), sendval1[index]);
         }
-        if (Convert.ToBoolean(num2))
-            num2 = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 838U, (ushort)0x8000);
-        if (Convert.ToBoolean(num2))
+        if (num2 != 0)
+            num2 = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 838U, 0x8000);
+        if (num2 != 0)
         {
-            uint num3 = 0;
             // The command word is (DST << 8) + MAILSIZE + 16384. For example, DST 2 with MAILSIZE
             // 3 gives 512 + 3 + 16384 = 16899.
-            uint num4 = num3 + ((uint)DST << 8);
-            uint num5 = num4 + (uint)MAILSIZE;
-            ushort sendval1 = (ushort)(num5 + 16384U);
-            num2 = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 838U, sendval1);
+            ushort cmd = (ushort)((DST << 8) + MAILSIZE + 16384);
+            num2 = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 838U, cmd);
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num2;
     }
 
     public override unsafe int rst_mail_error_code()
     {
         // Returns 0 when the first write fails, because the second write is then skipped.
-        int num = 0;
-        int register = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 836U, (ushort)0x3F);
-        if (Convert.ToBoolean(register))
-            num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 838U, (ushort)0x8000);
-        GC.KeepAlive((object)this);
+        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 836U, 0x3F);
+        if (num != 0)
+            num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 838U, 0x8000);
+        GC.KeepAlive(this);
         return num;
     }
 
@@ -274,7 +258,7 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         // Each station takes 8 bytes: four 16-bit words read into one 64-bit result. For example,
         // SA 3 reads addresses 24, 26, 28 and 30, with the lowest address landing in the lowest
         // word of the ulong.
-        int num2 = (int)SA * 8;
+        int num2 = SA * 8;
         ushort* recvval = (ushort*)result;
         for (int index = 0; index < 4; ++index)
         {
@@ -282,15 +266,14 @@ public class PCIE_43_CTRL : MKY_43_CTRL
             ++recvval;
             num2 += 2;
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num1;
     }
 
     public override unsafe int rd_mky44_sts(byte SA, ulong* result)
     {
-        int num = 0;
         // Reads the same four-word block as rd_prot for the station.
-        num = this.rd_prot(SA, result);
+        int num = this.rd_prot(SA, result);
         return num;
     }
 
@@ -306,7 +289,7 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         num1 = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 788U, recvval);
         ++recvval;
         num1 = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 790U, recvval);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num1;
     }
 
@@ -321,14 +304,14 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         num1 = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 772U, recvval);
         ++recvval;
         num1 = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 774U, recvval);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num1;
     }
 
     public override unsafe int rd_prot(byte SA, ulong* result)
     {
         int val = 0;
-        int num = (int)SA * 8;
+        int num = SA * 8;
         ushort* recvval = (ushort*)result;
         for (int index = 0; index < 4; ++index)
         {
@@ -336,49 +319,49 @@ public class PCIE_43_CTRL : MKY_43_CTRL
             ++recvval;
             num += 2;
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return val;
     }
 
     public override unsafe int wr_bsc_ctl(ushort result)
     {
         int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 854U, result);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int rd_bsc_ctl(ushort* result)
     {
         int num = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 854U, result);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int rd_sys_ctl(ushort* result)
     {
         int num = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 870U, result);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int rd_sys_sts(ushort* result)
     {
         int num = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 868U, result);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int rst_sys_sts()
     {
-        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 868U, (ushort)3840);
-        GC.KeepAlive((object)this);
+        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 868U, 3840);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int rd_fnl_stn(ushort* result)
     {
         int num = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 852U, result);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
@@ -396,73 +379,73 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         // When the driver check returns 0, board_count is set to 0 so the caller sees no boards.
         // board_id_list is then left unchanged.
         int num = Module1.PCIE_chk();
-        if (Convert.ToBoolean(num))
+        if (num != 0)
             num = Module1.PCIE_CubSearchBoard(board_count, board_id_list);
         else
-            *(sbyte*)board_count = (sbyte)0;
-        GC.KeepAlive((object)this);
+            *board_count = 0;
+        GC.KeepAlive(this);
         return num;
     }
 
     public override void chk_envi()
     {
         this.dll_version = (int)Module1.PCIE_CubGetVersion();
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 
     public override uint get_lst_err()
     {
         uint num = Module1.PCIE_CubGetLastError();
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int rd_word(uint addr, ushort* result)
     {
         int num = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, addr, result);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int set_int0cr(uint set_val)
     {
         int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 856U, (ushort)set_val);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int set_it0cr(uint set_val)
     {
         int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 860U, (ushort)set_val);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int clear_count_int0sr()
     {
         int num = Module1.PCIE_CubClearInterrupt0Count(PCIE_43_CTRL.dev_hndl);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int clear_count_int1sr()
     {
         int num = Module1.PCIE_CubClearInterrupt1Count(PCIE_43_CTRL.dev_hndl);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int get_count_int0sr(byte* result)
     {
         int num = Module1.PCIE_CubGetInterrupt0Count(PCIE_43_CTRL.dev_hndl, result);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int get_count_int1sr(byte* result)
     {
         int num = Module1.PCIE_CubGetInterrupt1Count(PCIE_43_CTRL.dev_hndl, result);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
@@ -471,35 +454,35 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         // Bits set in set_val are passed to the driver's clear call. Only the low 16 bits are
         // kept.
         int num = Module1.PCIE_CubClearInterrupt0StatusInfo(PCIE_43_CTRL.dev_hndl, (ushort)set_val);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int get_int0sr(ushort* result)
     {
         int num = Module1.PCIE_CubGetInterrupt0StatusInfo(PCIE_43_CTRL.dev_hndl, result);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int set_int1sr(uint set_val)
     {
         int num = Module1.PCIE_CubClearInterrupt1StatusInfo(PCIE_43_CTRL.dev_hndl, (ushort)set_val);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int get_int1sr(ushort* result)
     {
         int num = Module1.PCIE_CubGetInterrupt1StatusInfo(PCIE_43_CTRL.dev_hndl, result);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int rd_int0sr(ushort* result)
     {
         int num = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 864U, result);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
@@ -507,22 +490,21 @@ public class PCIE_43_CTRL : MKY_43_CTRL
     {
         int num = Module1.PCIE_CubCloseHandle(PCIE_43_CTRL.dev_hndl);
         PCIE_43_CTRL.dev_hndl = (void*)0;
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int rd_data(ushort rd_adr, ushort rd_len, void* val_in)
     {
-        ushort* recvval = (ushort*)val_in;
-        int num = Module1.PCIE_CubReadData(PCIE_43_CTRL.dev_hndl, rd_adr, rd_len, (void*)recvval);
-        GC.KeepAlive((object)this);
+        int num = Module1.PCIE_CubReadData(PCIE_43_CTRL.dev_hndl, rd_adr, rd_len, val_in);
+        GC.KeepAlive(this);
         return num;
     }
 
     public override unsafe int wr_word(uint wr_adr, ushort val_in)
     {
         int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, wr_adr, val_in);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
@@ -534,9 +516,9 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         int num = 0;
         for (int i = 0; i < word_len; i++)
         {
-            num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, checked((uint)(addr + i * 2)), 0);
+            num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, (uint)(addr + i * 2), 0);
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
@@ -565,9 +547,9 @@ public class PCIE_43_CTRL : MKY_43_CTRL
     /// </summary>
     public override unsafe int set_bsc_ctl(byte SA, byte OWN, byte BPS)
     {
-        ushort num = unchecked((ushort)((SA & 0x3F) | (OWN & 0x3F) << 8 | (BPS & 3) << 14));
+        ushort num = (ushort)((SA & 0x3F) | (OWN & 0x3F) << 8 | (BPS & 3) << 14);
         int result = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 854, num);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return result;
     }
 
@@ -578,7 +560,7 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         {
             num = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 838, mail_status);
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
@@ -588,7 +570,7 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         int result = Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 848, &num);
         *SA = (byte)(num & 0x3F);
         *TYPE = (byte)(num >> 8);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return result;
     }
 
@@ -610,7 +592,7 @@ public class PCIE_43_CTRL : MKY_43_CTRL
             *RCV = (byte)(num >> 7 & 1);
             *SRC = (byte)(num >> 8 & 0x3F);
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return result;
     }
 
@@ -641,7 +623,7 @@ public class PCIE_43_CTRL : MKY_43_CTRL
     {
         ushort num = 0;
         Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 838, &num);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return (byte)(num >> 8);
     }
 
@@ -649,7 +631,7 @@ public class PCIE_43_CTRL : MKY_43_CTRL
     {
         ushort num = 0;
         Module1.PCIE_CubReadWord(PCIE_43_CTRL.dev_hndl, 836, &num);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
@@ -664,11 +646,11 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)&MEMBUFF;
         for (int i = 0; i < 4; i++)
         {
-            num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, checked((uint)num2), *ptr);
+            num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, (uint)num2, *ptr);
             ptr++;
             num2 += 2;
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return num;
     }
 
@@ -677,10 +659,9 @@ public class PCIE_43_CTRL : MKY_43_CTRL
     /// is still disposed.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose(bool disposing)
     {
-        bool flag = A_0;
-        if (!flag)
+        if (!disposing)
         {
             base.Dispose(false);
         }
