@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 public partial class CUB_43_CTRL : MKY_43_CTRL
@@ -12,7 +11,7 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
     private static unsafe void* dev_hndl;
     public unsafe CUB_43_CTRL()
     {
-        bool flag = false;
+        bool constructed = false;
 
         // If the constructor body throws before flag is set, the finally block disposes the partly
         // built object.
@@ -20,12 +19,11 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         {
             this.board_msg = "CUeditor for CU-43USB Board ID = ";
             dev_hndl = (void*)0;
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            bool flag2 = flag;
-            if (!flag2)
+            if (!constructed)
             {
                 base.Dispose(true);
             }
@@ -34,7 +32,7 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
     public unsafe override void init_hndl()
     {
         // The board opened is selected by cunet_seq_id, so set_seq_id must run first.
-        dev_hndl = (void*)Module1.CubOpenHandle((int)this.cunet_seq_id);
+        dev_hndl = Module1.CubOpenHandle((int)this.cunet_seq_id);
         // An all-ones handle means the open failed; the process then shows a message in the chosen
         // language and exits with code 1.
         if ((nint)dev_hndl == (new IntPtr(-1)))
@@ -77,8 +75,7 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
             num = this.mail_rcv1_clr();
         }
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
     public unsafe override int set_final_statn(uint NFS)
     {
@@ -94,11 +91,10 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         if (num != 0)
         {
             // Network mode uses 600 as the transfer argument, while global memory mode uses 400.
-            num = Module1.CubStartAutoTrans(dev_hndl, (ushort)600);
+            num = Module1.CubStartAutoTrans(dev_hndl, 600);
         }
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
     public unsafe override int stp_net()
     {
@@ -109,8 +105,7 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
             num = Module1.CubStopAutoTrans(dev_hndl);
         }
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
     public unsafe override int strt_gmm()
     {
@@ -118,11 +113,10 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         int num = Module1.CubWriteWord(dev_hndl, 870U, 32768);
         if (num != 0)
         {
-            num = Module1.CubStartAutoTrans(dev_hndl, (ushort)400);
+            num = Module1.CubStartAutoTrans(dev_hndl, 400);
         }
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
     public unsafe override int clr_hndl()
     {
@@ -147,54 +141,46 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
     {
         int num = Module1.CubWriteWord(dev_hndl, 840U, set_data);
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
     public unsafe override int set_mail_rx_b1(ushort set_data)
     {
         int num = Module1.CubWriteWord(dev_hndl, 842U, set_data);
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
     public unsafe override int rd_mail_b0(void* MAILBUFF)
     {
         // Receive buffer 0 is 128 words at 1024; buffer 1 starts at 1280.
         int num = Module1.CubReadData(dev_hndl, 1024, 128, MAILBUFF);
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
     public unsafe override int rd_mail_b1(void* MAILBUFF)
     {
         int num = Module1.CubReadData(dev_hndl, 1280, 128, MAILBUFF);
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
     public unsafe override int wr_mail_b0(void* MAILBUFF, ushort WordLen)
     {
-        byte* num = (byte*)(void*)((void*)MAILBUFF);
-        int num2 = Module1.CubWriteData(dev_hndl, 1024, (ushort)WordLen, (void*)num);
+        int num = Module1.CubWriteData(dev_hndl, 1024, WordLen, MAILBUFF);
         GC.KeepAlive(this);
-        return num2;
+        return num;
     }
     public unsafe override int wr_mail_b1(void* MAILBUFF, ushort WordLen)
     {
-        byte* num = (byte*)(void*)((void*)MAILBUFF);
-        int num2 = Module1.CubWriteData(dev_hndl, 1280, (ushort)WordLen, (void*)num);
+        int num = Module1.CubWriteData(dev_hndl, 1280, WordLen, MAILBUFF);
         GC.KeepAlive(this);
-        return num2;
+        return num;
     }
     public unsafe override int snd_mail(void* MAILBUFF, byte MAILSIZE, byte DST)
     {
         // MAILSIZE is counted in units of 4 words; for example, 3 gives a write of 12 words. Sizes
         // up to 255 fit, since 255 * 4 = 1020.
-        ushort num = (ushort)((uint)(MAILSIZE * 4));
+        ushort num = (ushort)(MAILSIZE * 4);
 
-        byte* num2 = (byte*)(void*)((void*)MAILBUFF);
         int num3 = 0;
-        int num5;
 
         // The send area is cleared first; any step that returns 0 stops the sequence and that 0 is
         // returned.
@@ -202,7 +188,7 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
 
         if (num3 != 0)
         {
-                num3 = Module1.CubWriteData(dev_hndl, 512, (ushort)num, (void*)num2);
+                num3 = Module1.CubWriteData(dev_hndl, 512, num, MAILBUFF);
         }
         if (num3 != 0)
         {
@@ -216,15 +202,14 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
             ushort num4 = 0;
             // Request word = DST in the high byte, MAILSIZE in the low byte, and bit 14 set. For
             // example, DST 2 and size 3 give 0x4203.
-            num4 += (ushort)((uint)DST << 8);
+            num4 += (ushort)(DST << 8);
             num4 += (ushort)MAILSIZE;
             num4 += 16384;
             num3 = Module1.CubWriteWord(dev_hndl, 838U, num4);
         }
         GC.KeepAlive(this);
-        num5 = num3;
 
-        return num5;
+        return num3;
     }
     public unsafe override int rst_mail_error_code()
     {
@@ -237,73 +222,66 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         }
 
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
     public unsafe override int rd_glb_mem(byte SA, ulong* result)
     {
         int num = 0;
             // Same library call and arguments as rd_prot.
-            num = Module1.CubReadProtect(dev_hndl, (byte)SA, (void*)result);
+            num = Module1.CubReadProtect(dev_hndl, SA, result);
         GC.KeepAlive(this);
-        int result2 = num;
-        return result2;
+        return num;
     }
     public unsafe override int rd_mky44_sts(byte SA, ulong* result)
     {
         int num = 0;
-            num = Module1.CubReadProtect(dev_hndl, (byte)SA, (void*)result);
+            num = Module1.CubReadProtect(dev_hndl, SA, result);
         GC.KeepAlive(this);
-        int result2 = num;
-        return result2;
+        return num;
     }
     public unsafe override int rd_mfr(ulong* MFR)
     {
         // Fills the caller's ulong from four words at 784 to 790. Only the last read's result is
         // returned; failures of the first three are not reported.
-        ushort* pointer = (ushort*)((void*)MFR);
+        ushort* pointer = (ushort*)MFR;
         Module1.CubReadWord(dev_hndl, 784U, pointer);
-        pointer = (ushort*)((void*)((byte*)pointer + 2));
+        pointer++;
         Module1.CubReadWord(dev_hndl, 786U, pointer);
-        pointer = (ushort*)((void*)((byte*)pointer + 2));
+        pointer++;
         Module1.CubReadWord(dev_hndl, 788U, pointer);
-        pointer = (ushort*)((void*)((byte*)pointer + 2));
+        pointer++;
         int num = Module1.CubReadWord(dev_hndl, 790U, pointer);
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
     public unsafe override int rd_rfr(ulong* RFR)
     {
-        ushort* pointer = (ushort*)((void*)RFR);
+        ushort* pointer = (ushort*)RFR;
         // Same pattern as rd_mfr for the four words at 768 to 774.
         Module1.CubReadWord(dev_hndl, 768U, pointer);
-        pointer = (ushort*)((void*)((byte*)pointer + 2));
+        pointer++;
         Module1.CubReadWord(dev_hndl, 770U, pointer);
-        pointer = (ushort*)((void*)((byte*)pointer + 2));
+        pointer++;
         Module1.CubReadWord(dev_hndl, 772U, pointer);
-        pointer = (ushort*)((void*)((byte*)pointer + 2));
+        pointer++;
         int num = Module1.CubReadWord(dev_hndl, 774U, pointer);
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
 
     public unsafe override int rd_prot(byte SA, ulong* result)
     {
-        int num = Module1.CubReadProtect(dev_hndl, SA, (void*)result);
+        int num = Module1.CubReadProtect(dev_hndl, SA, result);
         GC.KeepAlive(this);
-        int result2 = num;
-        return result2;
+        return num;
     }
 
-    public unsafe override int wr_bsc_ctl(ushort result)
+    public unsafe override int wr_bsc_ctl(ushort set_data)
     {
         int num = 0;
-        num = Module1.CubWriteWord(dev_hndl, 854, (ushort)result);
+        num = Module1.CubWriteWord(dev_hndl, 854, set_data);
         GC.KeepAlive(this);
-        int result2 = num;
-        return result2;
+        return num;
     }
 
     public unsafe override int rd_bsc_ctl(ushort* result)
@@ -311,8 +289,7 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         int num = 0;
         num = Module1.CubReadWord(dev_hndl, 854, result);
         GC.KeepAlive(this);
-        int result2 = num;
-        return result2;
+        return num;
     }
 
     public unsafe override int rd_sys_ctl(ushort* result)
@@ -320,8 +297,7 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         int num = 0;
         num = Module1.CubReadWord(dev_hndl, 870, result);
         GC.KeepAlive(this);
-        int result2 = num;
-        return result2;
+        return num;
     }
 
     public unsafe override int rd_sys_sts(ushort* result)
@@ -329,18 +305,16 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         int num = 0;
         num = Module1.CubReadWord(dev_hndl, 868, result);
         GC.KeepAlive(this);
-        int result2 = num;
-        return result2;
+        return num;
     }
 
     public unsafe override int rst_sys_sts()
     {
         int num = 0;
         // Writes 3840, 0x0F00, which covers bits 8 to 11 of the system status word.
-        num = Module1.CubWriteWord(dev_hndl, 868, (ushort)3840);
+        num = Module1.CubWriteWord(dev_hndl, 868, 3840);
         GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
 
     public unsafe override int rd_fnl_stn(ushort* result)
@@ -348,20 +322,18 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         int num = 0;
         num = Module1.CubReadWord(dev_hndl, 852, result);
         GC.KeepAlive(this);
-        int result2 = num;
-        return result2;
+        return num;
     }
 
     public unsafe override int hndl_is_null()
     {
         int rc = 0;
         // Returns 1 when no board is open or after a close; otherwise 0.
-        if ((dev_hndl==null))
+        if (dev_hndl == null)
         {
             rc = 1;
         }
-        int result = rc;
-        return result;
+        return rc;
     }
 
     public unsafe override int board_chk(byte* board_count, byte* board_id_list)
@@ -373,18 +345,16 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
 
     public override void chk_envi()
     {
-        dll_version = ((int)Module1.CubGetVersion());
+        dll_version = (int)Module1.CubGetVersion();
 
         GC.KeepAlive(this);
     }
 
     public override uint get_lst_err()
     {
-        uint rc;
         uint err_code = Module1.CubGetLastError();
         System.GC.KeepAlive(this);
-        rc = err_code;
-        return rc;
+        return err_code;
     }
 
     public unsafe override int rd_word(uint addr, ushort* result)
@@ -392,8 +362,7 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         int rc = 0;
         rc = Module1.CubReadWord(dev_hndl, addr, result);
         System.GC.KeepAlive(this);
-        int result2 = rc;
-        return result2;
+        return rc;
     }
 
     public unsafe override int set_int0cr(uint set_val)
@@ -403,9 +372,7 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         num2 = Module1.CubWriteWord(dev_hndl, 856u, (ushort)set_val);
 
         System.GC.KeepAlive(this);
-        int result = num2;
-
-        return result;
+        return num2;
     }
     public unsafe override int set_it0cr(uint set_val)
     {
@@ -414,9 +381,7 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         num2 = Module1.CubWriteWord(dev_hndl, 860u, (ushort)set_val);
 
         System.GC.KeepAlive(this);
-        int result = num2;
-
-        return result;
+        return num2;
     }
     /// <summary>
     /// The four counter methods below never touch the board, always return 0, and leave result
@@ -424,52 +389,47 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
     /// </summary>
     public override int clear_count_int0sr()
     {
-        int rc = 0;
-        return rc;
+        return 0;
     }
     public override int clear_count_int1sr()
     {
-        int rc = 0;
-        return rc;
+        return 0;
     }
     public unsafe override int get_count_int0sr(byte* result)
     {
-        int rc = 0;
-        return rc;
+        return 0;
     }
     public unsafe override int get_count_int1sr(byte* result)
     {
-        int rc = 0;
-        return rc;
+        return 0;
     }
     public unsafe override int set_int0sr(uint set_val)
     {
         int rc = 0;
         rc = Module1.CubWriteWord(dev_hndl, 864u, (ushort)set_val);
         System.GC.KeepAlive(this);
-        int result = rc; return result;
+        return rc;
     }
     public unsafe override int get_int0sr(ushort* result)
     {
         int rc = 0;
         rc = Module1.CubReadWord(dev_hndl, 864u, result);
         System.GC.KeepAlive(this);
-        int result2 = rc; return result2;
+        return rc;
     }
     public unsafe override int set_int1sr(uint set_val)
     {
         int rc = 0;
         rc = Module1.CubWriteWord(dev_hndl, 866u, (ushort)set_val);
         System.GC.KeepAlive(this);
-        int result = rc; return result;
+        return rc;
     }
     public unsafe override int get_int1sr(ushort* result)
     {
         int rc = 0;
         rc = Module1.CubReadWord(dev_hndl, 866U, result);
         System.GC.KeepAlive(this);
-        int result2 = rc;
-        return result2;
+        return rc;
     }
     public unsafe override int rd_int0sr(ushort* result)
     {
@@ -494,20 +454,17 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
     public unsafe override int rd_data(ushort rd_adr, ushort rd_len, void* val_in)
     {
         int rc = 0;
-        ushort* num = (ushort*)((void*)val_in);
-        rc = Module1.CubReadData(dev_hndl, rd_adr, rd_len, (void*)num);
+        rc = Module1.CubReadData(dev_hndl, rd_adr, rd_len, val_in);
         System.GC.KeepAlive(this);
-        int result = rc;
-        return result;
+        return rc;
     }
 
     public unsafe override int wr_word(uint wr_adr, ushort val_in)
     {
         int num = 0;
-        num = Module1.CubWriteWord(dev_hndl, wr_adr, (ushort)val_in);
+        num = Module1.CubWriteWord(dev_hndl, wr_adr, val_in);
         System.GC.KeepAlive(this);
-        int result = num;
-        return result;
+        return num;
     }
 
     /// <summary>
@@ -638,7 +595,7 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
         return num;
     }
 
-    private void dtor_CUB_43_CTRL()
+    private void release_resources()
     {
     }
 
@@ -647,14 +604,14 @@ public partial class CUB_43_CTRL : MKY_43_CTRL
     /// which still runs base cleanup.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose(bool disposing)
     {
 
-        if (A_0)
+        if (disposing)
         {
             try
             {
-                dtor_CUB_43_CTRL();
+                release_resources();
             }
             finally
             {

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 /// <summary>
 /// Abstract driver surface for one interface board; each int-returning call passes back the board
@@ -56,7 +55,7 @@ public abstract class MKY_43_CTRL : IDisposable
     public abstract unsafe int rd_mfr(ulong* MFR);
     public abstract unsafe int rd_rfr(ulong* RFR);
     public abstract unsafe int rd_prot(byte SA, ulong* result);
-    public abstract int wr_bsc_ctl(ushort result);
+    public abstract int wr_bsc_ctl(ushort set_data);
     public abstract unsafe int rd_bsc_ctl(ushort* result);
     public abstract unsafe int rd_sys_ctl(ushort* result);
     public abstract unsafe int rd_sys_sts(ushort* result);
@@ -98,11 +97,11 @@ public abstract class MKY_43_CTRL : IDisposable
     /// <summary>
     /// Only the managed path runs cleanup; a false argument does nothing in this base class.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
-            dtor_MKY_43_CTRL();
+            release_resources();
         }
     }
 
@@ -113,7 +112,7 @@ public abstract class MKY_43_CTRL : IDisposable
         GC.SuppressFinalize(this);
     }
 
-    private void dtor_MKY_43_CTRL()
+    private void release_resources()
     {
     }
 }

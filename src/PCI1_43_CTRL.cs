@@ -408,10 +408,10 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         return num;
     }
 
-    public override unsafe int wr_bsc_ctl(ushort result)
+    public override unsafe int wr_bsc_ctl(ushort set_data)
     {
         int num = 0;
-        num = Module1.PCI1_CubWriteWord(dev_hndl, 854, result);
+        num = Module1.PCI1_CubWriteWord(dev_hndl, 854, set_data);
         GC.KeepAlive(this);
         return num;
     }

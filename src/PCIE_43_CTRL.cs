@@ -323,9 +323,9 @@ public class PCIE_43_CTRL : MKY_43_CTRL
         return val;
     }
 
-    public override unsafe int wr_bsc_ctl(ushort result)
+    public override unsafe int wr_bsc_ctl(ushort set_data)
     {
-        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 854U, result);
+        int num = Module1.PCIE_CubWriteWord(PCIE_43_CTRL.dev_hndl, 854U, set_data);
         GC.KeepAlive(this);
         return num;
     }
