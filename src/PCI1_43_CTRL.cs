@@ -7,7 +7,6 @@ using System.Windows.Forms;
 // ReSharper disable once CheckNamespace
 public class PCI1_43_CTRL : MKY_43_CTRL
 {
-    private uint nfs_cunet_seq_id;
     /// <summary>
     /// The handle is static, so every instance shares one open board. Closing it through any
     /// instance nulls it for all.
@@ -40,7 +39,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     {
         // The driver reports failure as a handle of -1, not null. The process then exits, so
         // hndl_is_null never sees that value.
-        dev_hndl = Module1.PCI1_CubOpenHandle(unchecked((int)nfs_cunet_seq_id));
+        dev_hndl = Module1.PCI1_CubOpenHandle((int)cunet_seq_id);
         if ((IntPtr)dev_hndl == new IntPtr(-1))
         {
             if (Module1.is_japanese(gui_lang) != 0)
@@ -59,7 +58,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     public override void set_seq_id(int board_id)
     {
         // A negative board_id wraps to a large unsigned id rather than throwing.
-        nfs_cunet_seq_id = unchecked((uint)board_id);
+        cunet_seq_id = (uint)board_id;
     }
 
     /// <summary>
@@ -180,9 +179,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     /// </summary>
     public override unsafe int set_qcr(byte SA)
     {
-        ushort num = 0;
-        num = unchecked((ushort)(num + (ushort)((uint)SA & uint.MaxValue)));
-        num = unchecked((ushort)(num + 64));
+        ushort num = (ushort)(SA + 64);
         int result = Module1.PCI1_CubWriteWord(dev_hndl, 848, num);
         GC.KeepAlive(this);
         return result;
@@ -212,7 +209,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)MAILBUFF;
         for (int i = 0; i < 128; i++)
         {
-            num = Module1.PCI1_CubReadWord(dev_hndl, checked((uint)unchecked(i * 2 + 1024)), ptr);
+            num = Module1.PCI1_CubReadWord(dev_hndl, (uint)(i * 2 + 1024), ptr);
             ptr++;
         }
         GC.KeepAlive(this);
@@ -229,7 +226,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)MAILBUFF;
         for (int i = 0; i < 128; i++)
         {
-            num = Module1.PCI1_CubReadWord(dev_hndl, checked((uint)unchecked(i * 2 + 1280)), ptr);
+            num = Module1.PCI1_CubReadWord(dev_hndl, (uint)(i * 2 + 1280), ptr);
             ptr++;
         }
         GC.KeepAlive(this);
@@ -237,9 +234,8 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     }
 
     /// <summary>
-    /// Writes WordLen words to buffer 0, starting at 1024. i * 2 / sizeof(ushort) reduces to i, so
-    /// word i of MAILBUFF goes to byte address 1024 + 2i. A WordLen of 0 writes nothing and returns
-    /// 0.
+    /// Writes WordLen words to buffer 0, starting at 1024: word i of MAILBUFF goes to byte address
+    /// 1024 + 2i. A WordLen of 0 writes nothing and returns 0.
     /// </summary>
     public override unsafe int wr_mail_b0(void* MAILBUFF, ushort WordLen)
     {
@@ -247,8 +243,8 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)MAILBUFF;
         for (int i = 0; i < WordLen; i++)
         {
-            num = Module1.PCI1_CubWriteWord(dev_hndl, checked((uint)unchecked(i * 2 + 1024)),
-                *(ushort*)(ptr + i * 2 / (nint)sizeof(ushort)));
+            num = Module1.PCI1_CubWriteWord(dev_hndl, (uint)(i * 2 + 1024),
+                ptr[i]);
         }
         GC.KeepAlive(this);
         return num;
@@ -264,8 +260,8 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)MAILBUFF;
         for (int i = 0; i < WordLen; i++)
         {
-            num = Module1.PCI1_CubWriteWord(dev_hndl, checked((uint)unchecked(i * 2 + 1280)),
-                *(ushort*)(ptr + i * 2 / (nint)sizeof(ushort)));
+            num = Module1.PCI1_CubWriteWord(dev_hndl, (uint)(i * 2 + 1280),
+                ptr[i]);
         }
         GC.KeepAlive(this);
         return num;
@@ -278,15 +274,15 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     /// </summary>
     public override unsafe int snd_mail(void* MAILBUFF, byte MAILSIZE, byte DST)
     {
-        ushort num = checked((ushort)unchecked(MAILSIZE * 4));
+        ushort num = (ushort)(MAILSIZE * 4);
         ushort* ptr = (ushort*)MAILBUFF;
         int num2 = mail_send_clr();
         if (num2 != 0)
         {
             for (int i = 0; i < num; i++)
             {
-                num2 = Module1.PCI1_CubWriteWord(dev_hndl, checked((uint)unchecked(i * 2 + 512)),
-                    *(ushort*)(ptr + i * 2 / (nint)sizeof(ushort)));
+                num2 = Module1.PCI1_CubWriteWord(dev_hndl, (uint)(i * 2 + 512),
+                    ptr[i]);
             }
         }
 
@@ -300,10 +296,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         {
             // The command word puts DST in the high byte and MAILSIZE in the low byte, plus 16384.
             // For DST 5 and MAILSIZE 3 that gives 1280 + 3 + 16384 = 17667.
-            num = 0;
-            num = unchecked((ushort)(num + (ushort)((uint)DST * 256u)));
-            num = unchecked((ushort)(num + MAILSIZE));
-            num = unchecked((ushort)(num + 16384));
+            num = (ushort)(DST * 256 + MAILSIZE + 16384);
             num2 = Module1.PCI1_CubWriteWord(dev_hndl, 838, num);
         }
 
@@ -338,7 +331,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)result;
         for (int i = 0; i < 4; i++)
         {
-            num = Module1.PCI1_CubReadWord(dev_hndl, checked((uint)num2), ptr);
+            num = Module1.PCI1_CubReadWord(dev_hndl, (uint)num2, ptr);
             ptr++;
             num2 += 2;
         }
@@ -399,7 +392,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)result;
         for (int i = 0; i < 4; i++)
         {
-            num = Module1.PCI1_CubReadWord(dev_hndl, checked((uint)num2), ptr);
+            num = Module1.PCI1_CubReadWord(dev_hndl, (uint)num2, ptr);
             ptr++;
             num2 += 2;
         }
@@ -482,7 +475,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
 
     public override void chk_envi()
     {
-        dll_version = unchecked((int)Module1.PCI1_CubGetVersion());
+        dll_version = (int)Module1.PCI1_CubGetVersion();
         GC.KeepAlive(this);
     }
 
@@ -603,12 +596,9 @@ public class PCI1_43_CTRL : MKY_43_CTRL
 
     public override unsafe int rd_data(ushort rd_adr, ushort rd_len, void* val_in)
     {
-        int result = 0;
-        ushort* ptr = (ushort*)val_in;
-        int num = Module1.PCI1_CubReadData(dev_hndl, rd_adr, rd_len, ptr);
+        int num = Module1.PCI1_CubReadData(dev_hndl, rd_adr, rd_len, val_in);
         GC.KeepAlive(this);
-        result = num;
-        return result;
+        return num;
     }
 
     public override unsafe int wr_word(uint wr_adr, ushort val_in)
@@ -627,7 +617,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         int num = 0;
         for (int i = 0; i < word_len; i++)
         {
-            num = Module1.PCI1_CubWriteWord(dev_hndl, checked((uint)(addr + i * 2)), 0);
+            num = Module1.PCI1_CubWriteWord(dev_hndl, (uint)(addr + i * 2), 0);
         }
         GC.KeepAlive(this);
         return num;
@@ -658,7 +648,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
     /// </summary>
     public override unsafe int set_bsc_ctl(byte SA, byte OWN, byte BPS)
     {
-        ushort num = unchecked((ushort)((SA & 0x3F) | (OWN & 0x3F) << 8 | (BPS & 3) << 14));
+        ushort num = (ushort)((SA & 0x3F) | (OWN & 0x3F) << 8 | (BPS & 3) << 14);
         int result = Module1.PCI1_CubWriteWord(dev_hndl, 854, num);
         GC.KeepAlive(this);
         return result;
@@ -757,7 +747,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)&MEMBUFF;
         for (int i = 0; i < 4; i++)
         {
-            num = Module1.PCI1_CubWriteWord(dev_hndl, checked((uint)num2), *ptr);
+            num = Module1.PCI1_CubWriteWord(dev_hndl, (uint)num2, *ptr);
             ptr++;
             num2 += 2;
         }
