@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
 
-//--------------(start) nfs_cunet_select_1 ---------------
 namespace CU_Editor
 {
 	public class nfs_cunet_select_1 : Form
@@ -87,7 +86,6 @@ namespace CU_Editor
 		public void add_board_to_list(string string_in, byte board_type)
 		{
 			string text = null;
-			text = null;
 			// An unknown board_type adds a null item to the list.
 			if (board_type == 0)
 			{
@@ -117,8 +115,6 @@ namespace CU_Editor
 			MKY_43_CTRL mKY_43_CTRL = null;
 			sel_form sel_form = null;
 			main_panel main_panel = null;
-			sel_form = null;
-			main_panel = null;
 			if (this.board_sel_list.SelectedIndex == -1)
 			{
 				return;
@@ -133,7 +129,6 @@ namespace CU_Editor
 			int board_seq = this.board_seq_list[selectedIndex];
 			uint board_id = this.board_id_list[selectedIndex];
 			uint board_type = this.board_type_list[selectedIndex];
-			mKY_43_CTRL = null;
 			// A board_type outside 0..4 leaves mKY_43_CTRL null and the next call throws.
 			if (board_type == 0)
 			{
@@ -173,12 +168,11 @@ namespace CU_Editor
 				text = "アプリケーションの初期化を行いますか？\n(MKY43のレジスタとメモリを初期化します。) ";
 			}
 
-			sel_form = null;
 			if (gui_lang == 1)
 			{
 				sel_form = new sel_form("CUeditor", text, "YES", "NO", 0);
 				sel_form.ShowDialog();
-				if (sel_form.result_ptr_ptr == 1)
+				if (sel_form.result == 1)
 				{
 					int num = 0;
 					int tries = 0;
@@ -201,7 +195,7 @@ namespace CU_Editor
 			{
 				sel_form = new sel_form("CUeditor", text, "はい", "いいえ", 0);
 				sel_form.ShowDialog();
-				if (sel_form.result_ptr_ptr == 1)
+				if (sel_form.result == 1)
 				{
 					int num = 0;
 					int tries = 0;
@@ -219,11 +213,10 @@ namespace CU_Editor
 			mKY_43_CTRL.clear_count_int0sr();
 			mKY_43_CTRL.clear_count_int1sr();
 			main_panel = new main_panel(mKY_43_CTRL, board_type, board_id);
-			uint selectedIndex2 = (uint)this.lang_combo.SelectedIndex;
 			// Set before Close so on_destroy skips Application.Exit while the main panel stays
 			// open.
 			this.strt_mky_43_form = 1;
-			if (Module1.is_japanese(selectedIndex2) != 0)
+			if (Module1.is_japanese((uint)this.lang_combo.SelectedIndex) != 0)
 			{
 				main_panel.set_japanese();
 			}
@@ -253,9 +246,6 @@ namespace CU_Editor
 
 		private void InitializeComponent()
 		{
-			object[] @lang_combo_i = new object[2] { "日本語", "English" };
-			@lang_combo_i[0] = "日本語";
-			@lang_combo_i[1] = "English";
 			System.ComponentModel.ComponentResourceManager componentResourceManager;
 			this.components = new System.ComponentModel.Container();
 			componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(nfs_cunet_select_1));
@@ -308,7 +298,7 @@ namespace CU_Editor
 			this.sel_btn.Click += new System.EventHandler(sel_btn_Click);
 			this.lang_combo.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.lang_combo.FormattingEnabled = true;
-			this.lang_combo.Items.AddRange(@lang_combo_i);
+			this.lang_combo.Items.AddRange(new object[] { "日本語", "English" });
 			this.lang_combo.Location = new System.Drawing.Point(154, 13);
 			this.lang_combo.Margin = new System.Windows.Forms.Padding(4);
 			this.lang_combo.Name = "lang_combo";
@@ -483,4 +473,3 @@ namespace CU_Editor
 		}
 	}
 }
-//--------------(end) nfs_cunet_select_1 ---------------

@@ -5,12 +5,12 @@ using System.Windows.Forms;
 namespace CU_Editor
 {
 	/// <summary>
-	/// Modal question with two buttons; result_ptr_ptr is 1 after the yes button and 0 otherwise,
+	/// Modal question with two buttons; result is 1 after the yes button and 0 otherwise,
 	/// also when the window is closed by its close box.
 	/// </summary>
 	public class sel_form : Form
 	{
-		public int result_ptr_ptr;
+		public int result;
 
 		private Label msg_label;
 
@@ -85,13 +85,13 @@ namespace CU_Editor
 
 		private void yes_btn_Click(object sender, EventArgs e)
 		{
-			this.result_ptr_ptr = 1;
+			this.result = 1;
 			this.Close();
 		}
 
 		private void no_btn_Click(object sender, EventArgs e)
 		{
-			this.result_ptr_ptr = 0;
+			this.result = 0;
 			this.Close();
 		}
 	}
