@@ -11,11 +11,11 @@ namespace CU_Editor
         /// <summary>
         /// Starts at -1 with size 0 until set_blue records an owned range.
         /// </summary>
-        protected int old_sa=-1,old_own=0; //revert macro
+        protected int old_sa=-1,old_own=0;
 
 
-        protected write_from fm_wr; //function
-        public Form main_ptr; //ptr class-member to main_form, declaratively without checkin exception messages
+        protected write_from fm_wr;
+        public Form main_ptr;
 
         private System.ComponentModel.Container components = null;
 
@@ -120,7 +120,6 @@ namespace CU_Editor
         private System.Windows.Forms.DataGridViewTextBoxColumn gmw3;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
 
-        /* <Form-functions> */
         public global_memory_form()
         {
             InitializeComponent();
@@ -137,7 +136,7 @@ namespace CU_Editor
             }
         }
 
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions] //for application shortly ending
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)
         {
             // Only a managed dispose releases the designer components. base.Dispose runs on both
@@ -1809,7 +1808,6 @@ namespace CU_Editor
         {
         }
 
-        /// <Button1_onclick>
         private void button1_Click(object sender, EventArgs e)
         {
             this.BringToFront();
@@ -1820,8 +1818,6 @@ namespace CU_Editor
             content2_layout.Visible = true;
         }
 
-        /// <Button1_onclick>
-        /// <Button2_onclick>
         private void button2_Click(object sender, EventArgs e)
         {
             this.BringToFront();
@@ -1829,14 +1825,10 @@ namespace CU_Editor
             content1_layout.Visible = true;
             content2_layout.Visible = false;
         }
-        /// <Button2_onclick>
-        /// <Byte/Word_change>
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
         }
 
-        /// <Byte/Word_change>
-        /// <SelectionChanged>
         private void gmwaddr1_datgrid_SelectionChanged_1(object sender, EventArgs e)
         {
             // Drops the highlight of the current cell so the grid only ever shows the owned-area
@@ -1863,9 +1855,6 @@ namespace CU_Editor
         {
             gmbascii_datgrid.CurrentCell.Selected = false;
         }
-        /// <SelectionChanged>
-        /// <CellMouseEnter>
-        #region byte
         private void gmwaddr1_datgrid_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
             // The word grid shows each pair swapped, so an even column holds the next byte and an
@@ -1904,8 +1893,6 @@ namespace CU_Editor
             int id2 = e.RowIndex * 2 + 1; //1 Bytes offset for next block
             gmmb2_txt.Text = "= " + id2.ToString("X2") + "h (" + (e.RowIndex * 2 + 1) + ")";
         }
-        #endregion byte
-        #region word
         private void gmwascii_datgrid_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
             // The ASCII dump is not swapped, so the column is the byte offset. Columns 8-15 belong
@@ -1923,10 +1910,6 @@ namespace CU_Editor
                 gmmb2_txt.Text = "= " + id2.ToString("X2") + "h (" + (e.RowIndex * 2) + ")";
             }
         }
-        #endregion word
-        /// <CellMouseEnter>
-        /// <CellMouseLeave>
-        #region byte
         private void gmbaddr1_datgrid_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
             // Resets the footer to the placeholder while no cell is under the mouse.
@@ -1968,8 +1951,6 @@ namespace CU_Editor
                 }
             }
         }
-        #endregion byte
-        #region word
         private void gmwaddr1_datgrid_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
             gmpa2_txt.Text = "= ---- ----";
@@ -2021,8 +2002,6 @@ namespace CU_Editor
                 gmmb2_txt.Text = "= " + id.ToString("X2") + "h (" + (e.RowIndex * 2 + 1) + ")";
             }
         }
-        #endregion word
-        /// <CellMouseLeave>
         /// <set_table>
         public void set_table(byte* buf_in)
         {
@@ -2036,7 +2015,7 @@ namespace CU_Editor
                 {
                     // Bytes below 0x20 or above 0xA2 show as "." in both ASCII dumps. Every other
                     // byte is cast straight to a char.
-                    if ((*(buf_in + (offs + w)) > 0xa2) || (*(buf_in + (offs + w))) < 0x20) //<I don't know> or <ASCII-code>
+                    if ((*(buf_in + (offs + w)) > 0xa2) || (*(buf_in + (offs + w))) < 0x20)
                     {
                         gmwascii_datgrid.Rows[i].Cells[w].Value = ".";
                         gmbascii_datgrid.Rows[i].Cells[w].Value = ".";
@@ -2110,7 +2089,7 @@ namespace CU_Editor
                 i = bi / 16; //y
                 j = bi % 16; //x
 
-                if (j < 8) //3/4 info is word
+                if (j < 8)
                 {
                     for (int y = 0; y < 8; y++) //for data
                     {
@@ -2161,7 +2140,7 @@ namespace CU_Editor
                 i = bi / 16; //y
                 j = bi % 16; //x
 
-                if (j < 8) //3/4 info is word
+                if (j < 8)
                 {
                     for (int y = 0; y < 8; y++) //for data
                     {
@@ -2186,7 +2165,6 @@ namespace CU_Editor
             }
         }
         /// <set_black/blue>
-        /// <macro recover>
         protected void change_sa_own()
         {
             main_panel cup;
@@ -2215,7 +2193,6 @@ namespace CU_Editor
             
         }
 
-        /// <CellDoubleClick>
         /// <summary>
         /// Marks the clicked word's two cells in red and opens the write window for the word beside
         /// this form. offs is 8 for the right-hand grids; the cells get blue (98) back when the
@@ -2266,7 +2243,5 @@ namespace CU_Editor
         {
             open_write(gmbascii_datgrid, 102, e, 0);
         }
-        /// <CellDoubleClick>
-        /// <macro recover>
     }
 }
