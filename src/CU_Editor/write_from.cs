@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace CU_Editor
@@ -91,11 +90,11 @@ namespace CU_Editor
 		{
 			main_panel main_panel = (main_panel)this.gm_ptr;
 			ushort num = 0;
-			main_panel.mky_ctrl.rd_word(unchecked((uint)this.addr_set), &num);
+			main_panel.mky_ctrl.rd_word((uint)this.addr_set, &num);
 			this.wfinput_mtxtbox.Text = num.ToString("X4");
 		}
 
-		private void adm()
+		private void release_resources()
 		{
 			if (this.components != null)
 			{
@@ -116,7 +115,7 @@ namespace CU_Editor
 			reg16_form fm_reg = null;
 			reg64_form fm_reg2 = null;
 
-            switch (checked((int)this.from))
+            switch (this.from)
             {
                 case 49:
                     fm_reg = main_panel.fm_reg16;
@@ -127,12 +126,11 @@ namespace CU_Editor
                     return;
                 case 54:
                     fm_reg2 = main_panel.fm_reg64;
-                    sbyte datagrid = this.datagrid;
-                    if (datagrid != 108)
+                    if (this.datagrid != 108)
                     {
-                        if (datagrid != 109)
+                        if (this.datagrid != 109)
                         {
-                            if (datagrid == 110)
+                            if (this.datagrid == 110)
                             {
                                 fm_reg2.r64val_datgrid_1_3.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
                                 fm_reg2.r64val_datgrid_1_4.Rows[this.row].Cells[0].Style.ForeColor = Color.Black;
@@ -147,7 +145,7 @@ namespace CU_Editor
                                 }
                                 else
                                 {
-                                    fm_reg2.r64val_datgrid_1_2.Rows[this.row].Cells[checked(this.column - 2)].Style.ForeColor = Color.Black;
+                                    fm_reg2.r64val_datgrid_1_2.Rows[this.row].Cells[this.column - 2].Style.ForeColor = Color.Black;
                                     fm_reg2.r64val_datgrid_1_2.ClearSelection();
                                 }
                             }
@@ -158,7 +156,7 @@ namespace CU_Editor
                             fm_reg2.r64val_datgrid_1_4.Rows[this.row].Cells[0].Style.ForeColor = Color.Black;
                             // Grid 1_2 column c mirrors grid 1_3 column c+2, the inverse of the
                             // mapping used for datagrid 110.
-                            fm_reg2.r64val_datgrid_1_3.Rows[this.row].Cells[checked(this.column + 2)].Style.ForeColor = Color.Black;
+                            fm_reg2.r64val_datgrid_1_3.Rows[this.row].Cells[this.column + 2].Style.ForeColor = Color.Black;
                             fm_reg2.r64val_datgrid_1_2.ClearSelection();
                             fm_reg2.r64val_datgrid_1_3.ClearSelection();
                             fm_reg2.r64val_datgrid_1_4.ClearSelection();
@@ -176,10 +174,9 @@ namespace CU_Editor
                     return;
                 case 103:
                     fm_gm = main_panel.fm_gm;
-                    sbyte datagrid2 = this.datagrid;
                     // datagrid picks the grid that was clicked, and color picks Blue (98) or Black
                     // (97). Any other color value leaves the cells untouched.
-                    if (datagrid2 == 97)
+                    if (this.datagrid == 97)
                     {
                         if (this.color == 98)
                         {
@@ -189,16 +186,16 @@ namespace CU_Editor
                             if (this.row >= 0 && this.column % 2 == 0)
                             {
                                 fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Blue;
+                                fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Blue;
                                 fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Blue;
+                                fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Blue;
                             }
                             else
                             {
                                 fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Blue;
+                                fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Blue;
                                 fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Blue;
+                                fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Blue;
                             }
                         }
                         else
@@ -208,41 +205,41 @@ namespace CU_Editor
                                 if (this.row >= 0 && this.column % 2 == 0)
                                 {
                                     fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                    fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Black;
+                                    fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Black;
                                     fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Black;
+                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Black;
                                 }
                                 else
                                 {
                                     fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                    fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Black;
+                                    fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Black;
                                     fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Black;
+                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Black;
                                 }
                             }
                         }
                     }
                     else
                     {
-                        if (datagrid2 == 98)
+                        if (this.datagrid == 98)
                         {
                             if (this.color == 98)
                             {
                                 if (this.row >= 0 && this.column % 2 == 0)
                                 {
                                     fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                    fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Blue;
+                                    fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Blue;
                                     // The second address grid sits in columns 8 and up of the
                                     // ASCII grid. Column 2 here maps to ASCII cells 10 and 11.
-                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 8)].Style.ForeColor = Color.Blue;
-                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 9)].Style.ForeColor = Color.Blue;
+                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 8].Style.ForeColor = Color.Blue;
+                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 9].Style.ForeColor = Color.Blue;
                                 }
                                 else
                                 {
                                     fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                    fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Blue;
-                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 8)].Style.ForeColor = Color.Blue;
-                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 8 - 1)].Style.ForeColor = Color.Blue;
+                                    fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Blue;
+                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 8].Style.ForeColor = Color.Blue;
+                                    fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 8 - 1].Style.ForeColor = Color.Blue;
                                 }
                             }
                             else
@@ -252,30 +249,30 @@ namespace CU_Editor
                                     if (this.row >= 0 && this.column % 2 == 0)
                                     {
                                         fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                        fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Black;
-                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 8)].Style.ForeColor = Color.Black;
-                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 9)].Style.ForeColor = Color.Black;
+                                        fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Black;
+                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 8].Style.ForeColor = Color.Black;
+                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 9].Style.ForeColor = Color.Black;
                                     }
                                     else
                                     {
                                         fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                        fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Black;
-                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 8)].Style.ForeColor = Color.Black;
-                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 8 - 1)].Style.ForeColor = Color.Black;
+                                        fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Black;
+                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 8].Style.ForeColor = Color.Black;
+                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 8 - 1].Style.ForeColor = Color.Black;
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            if (datagrid2 == 99)
+                            if (this.datagrid == 99)
                             {
                                 if (this.color == 98)
                                 {
                                     if (this.row >= 0 && this.column % 2 == 0)
                                     {
                                         fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Blue;
                                         // When the click came from the ASCII grid, columns 0 to 7
                                         // belong to the first address grid and 8 and up to the
                                         // second. ASCII column 11 maps to cells 2 and 3 of the
@@ -283,27 +280,27 @@ namespace CU_Editor
                                         if (this.column < 8)
                                         {
                                             fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                            fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Blue;
                                         }
                                         else
                                         {
-                                            fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8)].Style.ForeColor = Color.Blue;
-                                            fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8 + 1)].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column - 8].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column - 8 + 1].Style.ForeColor = Color.Blue;
                                         }
                                     }
                                     else
                                     {
                                         fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Blue;
                                         if (this.column < 8)
                                         {
                                             fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                            fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Blue;
                                         }
                                         else
                                         {
-                                            fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8)].Style.ForeColor = Color.Blue;
-                                            fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8 - 1)].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column - 8].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column - 8 - 1].Style.ForeColor = Color.Blue;
                                         }
                                     }
                                 }
@@ -314,53 +311,53 @@ namespace CU_Editor
                                         if (this.row >= 0 && this.column % 2 == 0)
                                         {
                                             fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                            fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Black;
+                                            fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Black;
                                             if (this.column < 8)
                                             {
                                                 fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                                fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Black;
+                                                fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Black;
                                             }
                                             else
                                             {
-                                                fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8)].Style.ForeColor = Color.Black;
-                                                fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8 + 1)].Style.ForeColor = Color.Black;
+                                                fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column - 8].Style.ForeColor = Color.Black;
+                                                fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column - 8 + 1].Style.ForeColor = Color.Black;
                                             }
                                         }
                                         else
                                         {
                                             fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                            fm_gm.gmwascii_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Black;
+                                            fm_gm.gmwascii_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Black;
                                             if (this.column < 8)
                                             {
                                                 fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                                fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Black;
+                                                fm_gm.gmwaddr1_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Black;
                                             }
                                             else
                                             {
-                                                fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8)].Style.ForeColor = Color.Black;
-                                                fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8 - 1)].Style.ForeColor = Color.Black;
+                                                fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column - 8].Style.ForeColor = Color.Black;
+                                                fm_gm.gmwaddr2_datgrid.Rows[this.row].Cells[this.column - 8 - 1].Style.ForeColor = Color.Black;
                                             }
                                         }
                                     }
                                 }
                             }
-                            else if (datagrid2 == 100)
+                            else if (this.datagrid == 100)
                             {
                                 if (this.color == 98)
                                 {
                                     if (this.row >= 0 && this.column % 2 == 0)
                                     {
                                         fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Blue;
                                         fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Blue;
                                     }
                                     else
                                     {
                                         fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Blue;
                                         fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Blue;
                                     }
                                 }
                                 else if (this.color == 97)
@@ -368,36 +365,36 @@ namespace CU_Editor
                                     if (this.row >= 0 && this.column % 2 == 0)
                                     {
                                         fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Black;
                                         fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Black;
                                     }
                                     else
                                     {
                                         fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Black;
                                         fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Black;
                                     }
                                 }
                             }
-                            else if (datagrid2 == 101)
+                            else if (this.datagrid == 101)
                             {
                                 if (this.color == 98)
                                 {
                                     if (this.row >= 0 && this.column % 2 == 0)
                                     {
                                         fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 8)].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 9)].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 8].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 9].Style.ForeColor = Color.Blue;
                                     }
                                     else
                                     {
                                         fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 8)].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 8 - 1)].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 8].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 8 - 1].Style.ForeColor = Color.Blue;
                                     }
                                 }
                                 else if (this.color == 97)
@@ -405,51 +402,51 @@ namespace CU_Editor
                                     if (this.row >= 0 && this.column % 2 == 0)
                                     {
                                         fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 8)].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 9)].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 8].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 9].Style.ForeColor = Color.Black;
                                     }
                                     else
                                     {
                                         fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 8)].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 8 - 1)].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 8].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 8 - 1].Style.ForeColor = Color.Black;
                                     }
                                 }
                             }
-                            else if (datagrid2 == 102)
+                            else if (this.datagrid == 102)
                             {
                                 if (this.color == 98)
                                 {
                                     if (this.row >= 0 && this.column % 2 == 0)
                                     {
                                         fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Blue;
                                         if (this.column < 8)
                                         {
                                             fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                            fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Blue;
                                         }
                                         else
                                         {
-                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8)].Style.ForeColor = Color.Blue;
-                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8 + 1)].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column - 8].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column - 8 + 1].Style.ForeColor = Color.Blue;
                                         }
                                     }
                                     else
                                     {
                                         fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Blue;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Blue;
                                         if (this.column < 8)
                                         {
                                             fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Blue;
-                                            fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Blue;
                                         }
                                         else
                                         {
-                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8)].Style.ForeColor = Color.Blue;
-                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8 - 1)].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column - 8].Style.ForeColor = Color.Blue;
+                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column - 8 - 1].Style.ForeColor = Color.Blue;
                                         }
                                     }
                                 }
@@ -458,31 +455,31 @@ namespace CU_Editor
                                     if (this.row >= 0 && this.column % 2 == 0)
                                     {
                                         fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Black;
                                         if (this.column < 8)
                                         {
                                             fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                            fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[checked(this.column + 1)].Style.ForeColor = Color.Black;
+                                            fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column + 1].Style.ForeColor = Color.Black;
                                         }
                                         else
                                         {
-                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8)].Style.ForeColor = Color.Black;
-                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8 + 1)].Style.ForeColor = Color.Black;
+                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column - 8].Style.ForeColor = Color.Black;
+                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column - 8 + 1].Style.ForeColor = Color.Black;
                                         }
                                     }
                                     else
                                     {
                                         fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Black;
+                                        fm_gm.gmbascii_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Black;
                                         if (this.column < 8)
                                         {
                                             fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column].Style.ForeColor = Color.Black;
-                                            fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[checked(this.column - 1)].Style.ForeColor = Color.Black;
+                                            fm_gm.gmbaddr1_datgrid.Rows[this.row].Cells[this.column - 1].Style.ForeColor = Color.Black;
                                         }
                                         else
                                         {
-                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8)].Style.ForeColor = Color.Black;
-                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[checked(this.column - 8 - 1)].Style.ForeColor = Color.Black;
+                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column - 8].Style.ForeColor = Color.Black;
+                                            fm_gm.gmbaddr2_datgrid.Rows[this.row].Cells[this.column - 8 - 1].Style.ForeColor = Color.Black;
                                         }
                                     }
                                 }
@@ -511,11 +508,11 @@ namespace CU_Editor
 				// The own-area window is counted in units of 8 addresses. With old_sa = 2 and
 				// old_own = 3, only addresses 16 through 39 are written, and everything else below
 				// 512 only raises the notice.
-				if ((int)this.addr_set >= (int)main_panel.old_sa * 8 && this.addr_set < (int)(main_panel.old_sa + main_panel.old_own) * 8)
+				if (this.addr_set >= main_panel.old_sa * 8 && this.addr_set < (main_panel.old_sa + main_panel.old_own) * 8)
 				{
 					// Text includes the prompt character '0' in cleared positions, so four hex
 					// digits are present, as the field shows them.
-					num = (int)main_panel.mky_ctrl.wr_word((uint)this.addr_set, Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
+					num = main_panel.mky_ctrl.wr_word((uint)this.addr_set, Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
 				}
 				else
 				{
@@ -556,30 +553,30 @@ namespace CU_Editor
 				}
 				num = 1;
 			}
-			else if ((int)this.addr_set == 864)
+			else if (this.addr_set == 864)
 			{
-				num = (int)main_panel.mky_ctrl.set_int0sr(Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
+				num = main_panel.mky_ctrl.set_int0sr(Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
 			}
-			else if ((int)this.addr_set == 866)
+			else if (this.addr_set == 866)
 			{
-				num = (int)main_panel.mky_ctrl.set_int1sr(Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
+				num = main_panel.mky_ctrl.set_int1sr(Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
 			}
-			else if ((int)this.addr_set == 840 && main_panel.old_stt != 0)
+			else if (this.addr_set == 840 && main_panel.old_stt != 0)
 			{
-				num = (int)main_panel.mky_ctrl.wr_word((uint)this.addr_set, Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
+				num = main_panel.mky_ctrl.wr_word((uint)this.addr_set, Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
 				// Bit 6 of the entered word is copied into rcv_m0 after the write. For example,
 				// 0x0040 gives 1 and 0x00BF gives 0.
 				main_panel.rcv_m0 = (uint)(Convert.ToUInt16(wfinput_mtxtbox.Text, 16) >> 6 & 1);
 			}
-			else if ((int)this.addr_set == 842 && main_panel.old_stt != 0)
+			else if (this.addr_set == 842 && main_panel.old_stt != 0)
 			{
-				num = (int)main_panel.mky_ctrl.wr_word((uint)this.addr_set, Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
+				num = main_panel.mky_ctrl.wr_word((uint)this.addr_set, Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
 				// Same bit-6 capture as for address 840, but stored in rcv_m1.
 				main_panel.rcv_m1 = (uint)(Convert.ToUInt16(wfinput_mtxtbox.Text, 16) >> 6 & 1);
 			}
 			else
 			{
-				num = (int)main_panel.mky_ctrl.wr_word((uint)this.addr_set, Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
+				num = main_panel.mky_ctrl.wr_word((uint)this.addr_set, Convert.ToUInt16(wfinput_mtxtbox.Text, 16));
 			}
 			// The return value of the controller call decides whether write_data runs again, at
 			// most 10 times in all, so a board that no longer answers ends the retries.
@@ -814,14 +811,14 @@ namespace CU_Editor
 						{
 							if (selectionStart > 0)
 							{
-								this.wfinput_mtxtbox.SelectionStart = checked(this.wfinput_mtxtbox.SelectionStart - 1);
+								this.wfinput_mtxtbox.SelectionStart = this.wfinput_mtxtbox.SelectionStart - 1;
 							}
 						}
 						else
 						{
 							if ((e.KeyCode == Keys.Right || e.KeyCode == Keys.Down) && selectionStart < 3)
 							{
-								this.wfinput_mtxtbox.SelectionStart = checked(this.wfinput_mtxtbox.SelectionStart + 1);
+								this.wfinput_mtxtbox.SelectionStart = this.wfinput_mtxtbox.SelectionStart + 1;
 							}
 						}
 					}
@@ -835,7 +832,7 @@ namespace CU_Editor
 			this.cursor_position = this.wfinput_mtxtbox.SelectionStart;
 		    // Only hex digits and backspace (8) are accepted. Anything else sets state_hex, and
 		    // TextChanged then restores the previous text.
-		    if (!(Module1.isxdigit(c) != 0 || (int) c == 8))
+		    if (!(Module1.isxdigit(c) != 0 || c == 8))
             {
                 this.state_hex = 1;
             }
@@ -861,13 +858,10 @@ namespace CU_Editor
 				int num = 0;
 				// The rollback moves the caret left 4 - cursor_position times, queued through
 				// SendKeys. From position 1 that is three Left presses.
-				while (num < checked(4 - this.cursor_position))
+				while (num < 4 - this.cursor_position)
 				{
 					SendKeys.Send("{Left}");
-					checked
-					{
-						num++;
-					}
+					num++;
 				}
 			}
 		}
@@ -899,13 +893,13 @@ namespace CU_Editor
 		/// The designer container is released only when disposing is true, and the base form is
 		/// always disposed, even if that release throws.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			try
 			{
 				if (disposing)
 				{
-					this.adm();
+					this.release_resources();
 				}
 			}
 			finally
