@@ -243,8 +243,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)MAILBUFF;
         for (int i = 0; i < WordLen; i++)
         {
-            num = Module1.PCI1_CubWriteWord(dev_hndl, (uint)(i * 2 + 1024),
-                ptr[i]);
+            num = Module1.PCI1_CubWriteWord(dev_hndl, (uint)(i * 2 + 1024), ptr[i]);
         }
         GC.KeepAlive(this);
         return num;
@@ -260,8 +259,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         ushort* ptr = (ushort*)MAILBUFF;
         for (int i = 0; i < WordLen; i++)
         {
-            num = Module1.PCI1_CubWriteWord(dev_hndl, (uint)(i * 2 + 1280),
-                ptr[i]);
+            num = Module1.PCI1_CubWriteWord(dev_hndl, (uint)(i * 2 + 1280), ptr[i]);
         }
         GC.KeepAlive(this);
         return num;
@@ -281,8 +279,7 @@ public class PCI1_43_CTRL : MKY_43_CTRL
         {
             for (int i = 0; i < num; i++)
             {
-                num2 = Module1.PCI1_CubWriteWord(dev_hndl, (uint)(i * 2 + 512),
-                    ptr[i]);
+                num2 = Module1.PCI1_CubWriteWord(dev_hndl, (uint)(i * 2 + 512), ptr[i]);
             }
         }
 
